@@ -1,0 +1,20 @@
+namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+
+using System.Collections.ObjectModel;
+
+/// <summary>
+/// Top-level galaxy generator: only the Spawners array is checked.
+/// </summary>
+internal sealed class GalaxyGenerator : GroupValidatable
+{
+	public static readonly GalaxyGenerator Instance = new();
+	private static readonly ReadOnlyDictionary<string, Validatable> _required = new(new Dictionary<string, Validatable>()
+	{
+		{ "Spawners", Array(GalaxySpawner.Instance) },
+	});
+	/// <summary>
+	/// Reports the name "None", the same as NoneNameGenerator's.
+	/// </summary>
+	public override string Name => "None";
+	protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
+}

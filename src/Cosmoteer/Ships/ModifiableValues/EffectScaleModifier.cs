@@ -1,0 +1,21 @@
+namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+
+/// <summary>
+/// Rules for an EffectScale modifier, which adds an optional Exponent to the leaf base fields.
+/// </summary>
+internal class EffectScaleModifier : ValueModifier.Leaf
+{
+	public static readonly EffectScaleModifier Instance = new();
+	/// <summary>
+	/// This field hides Leaf.BaseOptional, so subclasses in this class that write BaseOptional get
+	/// the table that includes Exponent.
+	/// </summary>
+	private static readonly ReadOnlyDictionary<string, Validatable?> BaseOptional = new(
+		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseOptional)
+		{
+			{ "Exponent", Float }
+		});
+	public override string Name { get; } = "EffectScale";
+	protected override ReadOnlyDictionary<string, Validatable?> RequiredNodes => BaseRequired;
+	protected override ReadOnlyDictionary<string, Validatable?> OptionalNodes => BaseOptional;
+}

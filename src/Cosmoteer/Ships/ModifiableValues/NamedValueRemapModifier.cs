@@ -1,0 +1,25 @@
+namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+
+internal sealed class NamedValueRemapModifier : NamedValueModifier
+{
+	public static readonly NamedValueRemapModifier Instance = new();
+	/// <summary>
+	/// This table is built from Leaf.BaseRequired rather than the hiding table, so ValueID is not
+	/// among the required fields for NamedValueRemap.
+	/// </summary>
+	private static readonly ReadOnlyDictionary<string, Validatable?> _required = new(
+		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseRequired)
+		{
+			{ "RemapFrom", Range.Instance(BasicType.Float) },
+			{ "RemapTo", Range.Instance(BasicType.Float) }
+		});
+	private static readonly ReadOnlyDictionary<string, Validatable?> _optional = new(
+		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseOptional)
+		{
+			{ "Clamp", Bool }
+		});
+
+	public sealed override string Name { get; } = "NamedValueRemap";
+	protected sealed override ReadOnlyDictionary<string, Validatable?> RequiredNodes => _required;
+	protected sealed override ReadOnlyDictionary<string, Validatable?> OptionalNodes => _optional;
+}

@@ -1,0 +1,28 @@
+namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+
+internal sealed class ScaledEffectScaleModifier : EffectScaleModifier
+{
+	public static readonly ScaledEffectScaleModifier Instance = new();
+	/// <summary>
+	/// Scale is required here, and the table starts from the leaf base rather than
+	/// EffectScaleModifier's.
+	/// </summary>
+	private static readonly ReadOnlyDictionary<string, Validatable?> _required = new(
+		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseRequired)
+		{
+			{ "Scale", Float }
+		});
+	/// <summary>
+	/// Because this starts from Leaf.BaseOptional, Exponent from EffectScaleModifier is not
+	/// accepted here.
+	/// </summary>
+	private static readonly ReadOnlyDictionary<string, Validatable?> _optional = new(
+		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseOptional)
+		{
+			{ "Basis", Float }
+		});
+
+	public sealed override string Name { get; } = "ScaledEffectScale";
+	protected sealed override ReadOnlyDictionary<string, Validatable?> RequiredNodes => _required;
+	protected sealed override ReadOnlyDictionary<string, Validatable?> OptionalNodes => _optional;
+}
