@@ -1,0 +1,18 @@
+using ObjectText;
+
+namespace CosmoteerLanguageServer.Tests;
+
+public class ServerStartTests
+{
+    [Fact]
+    public async Task Initialize_TakesTheGameFolderFromCosmoteerPath()
+    {
+        string gameFolder = Directory.CreateTempSubdirectory().FullName;
+        await using var client = new LspClient();
+
+        var result = await client.Initialize(gameFolder);
+
+        Assert.NotNull(result?["capabilities"]);
+        Assert.Equal(gameFolder, LanguageServerStateProvider.Instance.CosmoteerRootFolder);
+    }
+}
