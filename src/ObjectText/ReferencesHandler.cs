@@ -5,7 +5,6 @@ using OmniSharp.Extensions.LanguageServer.Protocol;
 using OmniSharp.Extensions.LanguageServer.Protocol.Client.Capabilities;
 using OmniSharp.Extensions.LanguageServer.Protocol.Document;
 using OmniSharp.Extensions.LanguageServer.Protocol.Models;
-using OmniSharp.Extensions.LanguageServer.Protocol.Models.Proposals;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using Range = OmniSharp.Extensions.LanguageServer.Protocol.Models.Range;

@@ -5,7 +5,6 @@ using ObjectText.Analyzer.Cosmoteer.Bullets.Targeting;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Buffs;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
-using ObjectText.Analyzer.Cosmoteer.Simulation.Physics;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using System;

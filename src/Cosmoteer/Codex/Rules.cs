@@ -20,8 +20,8 @@ sealed class CodexPageEntryRules : NullableGroupValidatable
     (
         new Dictionary<string, Validatable>()
         {
-            {"Image", Gui.Sprite.Instance},
-            {"TextKey", Gui.KeyString.Instance}
+            {"Image", Sprite.Instance},
+            {"TextKey", KeyString.Instance}
         }
     );
 
@@ -45,8 +45,8 @@ sealed class CodexPageRules : NullableGroupValidatable
         new Dictionary<string, Validatable>()
         {
             {"ID", BasicType.String},
-            {"TitleKey", Gui.KeyString.Instance},
-            {"TabNameKey", Gui.KeyString.Instance},
+            {"TitleKey", KeyString.Instance},
+            {"TabNameKey", KeyString.Instance},
             {"Entries", BasicType.Array(CodexPageEntryRules.Instance)}
         }
     );

@@ -73,7 +73,7 @@ sealed class CrewRules : NullableGroupValidatable
             {"MinDesiredVelocityEnteringAirlock", BasicType.Float},
             {"MinDesiredVelocityGrabbingNugget", BasicType.Float},
             {"SpaceDestinationArriveDistance", BasicType.Float},
-            {"SpaceDestinationArriveAngle", Gui.Angle.Instance},
+            {"SpaceDestinationArriveAngle", Angle.Instance},
             {"AirlockArriveDistance", BasicType.Float},
             {"AirlockExitOpenTime", Time.Instance},
             {"AirlockEnterOpenTime", Time.Instance},
@@ -91,8 +91,8 @@ sealed class CrewRules : NullableGroupValidatable
 
             {"SalvageHitEffects", MultiHitEffectRules.Instance},
             {"SalvageHitEffectsInterval", Time.Instance},
-            {"OxygenWarningSprite", Gui.Sprite.Instance},
-            {"DistanceWarningSprite", Gui.Sprite.Instance},
+            {"OxygenWarningSprite", Sprite.Instance},
+            {"DistanceWarningSprite", Sprite.Instance},
             {"AtlasTextureParams", AtlasTextureParams.Instance},
             {"ShipCrewAtlasMaterial", Material.Instance},
             {"SpaceCrewAtlasMaterial", Material.Instance},
@@ -193,7 +193,7 @@ sealed class CrewRules : NullableGroupValidatable
         (
             new Dictionary<string, Validatable>()
             {
-                {"Location", Gui.Vector2.Instance},
+                {"Location", Vector2.Instance},
                 {"Rotation", Direction.Instance},
                 {"MediaEffects", MultiMediaEffectRules.Instance},
             }
@@ -230,11 +230,11 @@ sealed class CrewRules : NullableGroupValidatable
         (
             new Dictionary<string, Validatable>()
             {
-                {"Location", Gui.Vector2.Instance},
+                {"Location", Vector2.Instance},
                 {"Rotation", Direction.Instance},
                 {"Length", BasicType.Float},
                 {"LengthOscillationAmount", BasicType.Float},
-                {"OscillationAmount", Gui.Angle.Instance},
+                {"OscillationAmount", Angle.Instance},
             }
         );
 

@@ -19,7 +19,7 @@ using ObjectText.Analyzer.Cosmoteer.Modes.Creative;
 using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.BuildBattle;
 using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Domination;
 using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Elimination;
-using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Pointmatch.Arena.ArenaModeRules;
+using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Pointmatch.Arena;
 using ObjectText.Analyzer.Cosmoteer.Music;
 using ObjectText.Analyzer.Cosmoteer.Nebulas;
 using ObjectText.Analyzer.Cosmoteer.Ships.AI;
@@ -30,7 +30,7 @@ using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
 using ObjectText.Analyzer.Cosmoteer.Ships.Roles;
 using ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Doodads;
-using KeyString = ObjectText.Analyzer.Cosmoteer.Gui.KeyString;
+using KeyString = ObjectText.Analyzer.KeyString;
 using ObjectText.Analyzer.Halfling.Gui;
 using ObjectText.Analyzer.Cosmoteer.Codex;
 

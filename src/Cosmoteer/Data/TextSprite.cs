@@ -24,7 +24,7 @@ sealed class TextSprite : GroupValidatable
     (
         new Dictionary<string, Validatable>()
         {
-            {"", Gui.Sprite.Instance}
+            {"", Sprite.Instance}
         }
     );
 

@@ -2,6 +2,7 @@ using ObjectText.Analyzer.Cosmoteer.Game.Gui.Brushes;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Game;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Brush rules as a nullable group; ID, NameKey and Icon are required.

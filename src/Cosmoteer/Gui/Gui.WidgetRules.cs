@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Halfling.Gui;
 using ObjectText.Analyzer.Halfling.Graphics.Text;
-using ObjectText.Analyzer.Direct;
 
 namespace ObjectText.Analyzer.Cosmoteer.Gui;
 

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using ObjectText.Misc;
 using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes;

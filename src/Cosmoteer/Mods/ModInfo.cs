@@ -65,7 +65,7 @@ internal sealed class ModInfo : NullableAlternativeValidatable {
 
 	protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
 	protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
-	protected override (string[] Names, Validatable[] Validators)[] OptionalAlternativePairs => _optionalAlternative;
+	protected override (string[], Validatable[])[] OptionalAlternativePairs => _optionalAlternative;
 
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx) {
 		if (childInfo.Child is not GroupNode groupNode) {

@@ -1,6 +1,5 @@
 #nullable enable
 using System.Collections.ObjectModel;
-using ObjectText.Analyzer.Cosmoteer.ValidationDSL;
 
 namespace ObjectText.Analyzer.Cosmoteer.Music;
 

@@ -1,6 +1,5 @@
 #nullable enable
 using System.Collections.ObjectModel;
-using ObjectText.Analyzer.Cosmoteer.ValidationDSL;
 
 namespace ObjectText.Analyzer.Cosmoteer.Music;
 
@@ -99,7 +98,7 @@ internal sealed class MusicTrackRules : TypeValidatable
 			),
 		};
 
-		protected override (string[] Keys, Validatable[] Values)[]
+		protected override (string[], Validatable[])[]
 			OptionalAlternativePairs => BaseOptionalAlternative;
 	}
 }

@@ -1,14 +1,12 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Registries;
 using ObjectText.Analyzer.Cosmoteer.Ships.Paint;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
-using ObjectText.Analyzer.Cosmoteer.Ships.Terrain;
 using ObjectText.Nodes;
-using ObjectText.Nodes.ParentNode;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
-using static ObjectText.Analyzer.Cosmoteer.Ships.Range;
+using static ObjectText.Nodes.ParentNode;
+using static ObjectText.Analyzer.BasicType;
+using static ObjectText.Analyzer.GameEnums;
+using static ObjectText.Analyzer.Range;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -23,12 +21,12 @@ internal sealed class DecalGroupRules : GroupValidatable
     /// A group missing any of these keys is reported against this schema.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Folders"] = Array(AbsolutePath),
             ["NameKey"] = KeyString.Instance,
             ["Icon"] = Sprite.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion
@@ -37,10 +35,10 @@ internal sealed class DecalGroupRules : GroupValidatable
     /// The group is valid without IconTextKey.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["IconTextKey"] = KeyString.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
     #endregion

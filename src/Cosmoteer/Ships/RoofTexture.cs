@@ -1,6 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
-using ObjectText.Analyzer.Cosmoteer.Ships.Terrain;
 using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;

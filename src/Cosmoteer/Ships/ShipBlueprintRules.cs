@@ -3,7 +3,7 @@ using ObjectText.Analyzer.Cosmoteer.Ships.Paint;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
 using ObjectText.Nodes;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
+using static ObjectText.Analyzer.BasicType;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -17,14 +17,14 @@ internal sealed class ShipBlueprintRules : GroupValidatable
     /// Every key here must be present, and none is optional.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["AtlasTextureParams"] = Rendering.AtlasTextureParams.Instance,
             ["Material"] = Material.Instance,
             ["InvalidMaterial"] = Material.Instance,
             ["ExternalWalls"] = Blueprints.ExternalBlueprintWallRules.Instance,
             ["DrawProhibitedZoneCategories"] = HashSet(ID<ProhibitCategory>.Instance),
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion

@@ -1,5 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
+using static ObjectText.Analyzer.BasicType;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -14,7 +14,7 @@ internal sealed class ShipFtlEffectRules : GroupValidatable
     /// values.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["TotalDuration"] = Time.Instance,
             ["CropTime"] = Range.Instance(Time.Instance),
@@ -37,7 +37,7 @@ internal sealed class ShipFtlEffectRules : GroupValidatable
             ["JumpOutDelay"] = Range.Instance(Time.Instance),
             ["JumpInMediaEffects"] = MultiMediaEffectRules.Instance,
             ["JumpInDelay"] = Range.Instance(Time.Instance),
-        };
+        });
     #endregion
 
     public override string Name => "ShipFtlEffectRules";

@@ -12,14 +12,14 @@ internal sealed class ShipRedprintRules : GroupValidatable
     /// All five keys are required; there is no optional section.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Material"] = Material.Instance,
             ["RepairIndicatorAtlasTextureParams"] = Rendering.AtlasTextureParams.Instance,
             ["IndicatorsMaterial"] = Material.Instance,
             ["RepairIndicatorSprite"] = AtlasSprite.Instance,
             ["RepairingIndicatorSprite"] = AtlasSprite.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion

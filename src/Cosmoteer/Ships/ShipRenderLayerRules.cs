@@ -1,5 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
+using static ObjectText.Analyzer.BasicType;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -11,12 +11,12 @@ internal sealed class ShipRenderLayerRules : GroupValidatable
 {
     #region Required Nodes
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["UniqueBucket"] = Int,
             ["RenderStage"] = GameEnums.ShipRenderStage,
             ["AtlasTextureParams"] = Rendering.AtlasTextureParams.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion
@@ -25,7 +25,7 @@ internal sealed class ShipRenderLayerRules : GroupValidatable
     /// Every material is optional, so a layer may declare none of them.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Material"] = Material.Instance,
             ["StencilMaterial"] = Material.Instance,
@@ -39,7 +39,7 @@ internal sealed class ShipRenderLayerRules : GroupValidatable
             ["IsIndicators"] = Bool,
             ["Inflate"] = Float,
             ["HasNormals"] = Bool,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
     #endregion

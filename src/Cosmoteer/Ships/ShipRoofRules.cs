@@ -1,8 +1,9 @@
+using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Paint;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
-using static ObjectText.Analyzer.Cosmoteer.Ships.Range;
+using static ObjectText.Analyzer.BasicType;
+using static ObjectText.Analyzer.GameEnums;
+using static ObjectText.Analyzer.Range;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -17,7 +18,7 @@ internal sealed class ShipRoofRules : NullableAlternativeGroupValidatable
     /// The fade durations are plain Floats here, not Time values.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["RoofFadeInDuration"] = Float,
             ["RoofFadeOutDuration"] = Float,
@@ -32,7 +33,7 @@ internal sealed class ShipRoofRules : NullableAlternativeGroupValidatable
             ["DecalsVRange"] = Range.Instance(Float),
             ["DefaultBaseColor"] = Color.Instance,
             ["DefaultDecalsColors"] = Array(Color.Instance),
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion
@@ -41,7 +42,7 @@ internal sealed class ShipRoofRules : NullableAlternativeGroupValidatable
     /// These keys may be left out or set to null.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _optionalNullable =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["RoofTexturesFolders"] = Array(AbsolutePath),
             ["RoofDecalGroups"] = Array(DecalGroupRules.Instance),
@@ -49,7 +50,7 @@ internal sealed class ShipRoofRules : NullableAlternativeGroupValidatable
                 Dictionary(ID<Decal>.Instance, IntVector2.Instance, "Key", "Value"),
             ["RoofDecalUpgrades"] =
                 Dictionary(ID<Decal>.Instance, Decal.Instance, "Old", "New"),
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes { get; } = _optionalNullable;
     #endregion
@@ -66,7 +67,7 @@ internal sealed class ShipRoofRules : NullableAlternativeGroupValidatable
         ),
     ];
 
-    protected override (string[] Names, Validatable[] Instances)[] OptionalNullableAlternativePairs { get; } =
+    protected override (string[], Validatable[])[] OptionalNullableAlternativePairs { get; } =
         _optionalNullableAlternative;
     #endregion
 

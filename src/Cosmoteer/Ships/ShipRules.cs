@@ -1,16 +1,15 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Doors;
-using ObjectText.Analyzer.Cosmoteer.Ships.Monitor;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
 using ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 using ObjectText.Analyzer.Cosmoteer.Simulation;
 using ObjectText.Analyzer.Halfling.Physics2D.Dynamics.Drag;
 using ObjectText.Nodes;
-using ObjectText.Nodes.ParentNode;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
-using static ObjectText.Analyzer.Cosmoteer.Ships.Range;
+using static ObjectText.Nodes.ParentNode;
+using static ObjectText.Analyzer.BasicType;
+using static ObjectText.Analyzer.GameEnums;
+using static ObjectText.Analyzer.Range;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships;
 
@@ -22,7 +21,7 @@ internal sealed class ShipRules : GroupValidatable
 {
     #region Required Nodes
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["ID"] = ID<ShipRules>.Instance,
             ["NameKey"] = KeyString.Instance,
@@ -35,7 +34,7 @@ internal sealed class ShipRules : GroupValidatable
             ["MaxAbsLinearVelocity"] = Float,
             ["MaxAbsAngularVelocity"] = Float,
             ["RenderLayers"] = Dictionary(ID<ShipRenderLayerRules>.Instance, ShipRenderLayerRules.Instance,
-                keyHeader: "Key", valueHeader: "Value"),
+                keyName: "Key", valueName: "Value"),
             ["Blueprints"] = ShipBlueprintRules.Instance,
             ["Redprints"] = ShipRedprintRules.Instance,
             ["Restitution"] = Float,
@@ -92,7 +91,7 @@ internal sealed class ShipRules : GroupValidatable
             ["CategoryLimits"] = Array(CategoryLimit.Instance),
             ["CategoryNouns"] = Array(CategoryNounData.Instance),
             ["IndicatorAtlasParams"] = AtlasTextureParams.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion
@@ -101,7 +100,7 @@ internal sealed class ShipRules : GroupValidatable
     /// Optional keys; leaving any of them out is not reported.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["OtherIDs"] = Array(ID<ShipRules>.Instance),
             ["ShipScale"] = Float,
@@ -123,7 +122,7 @@ internal sealed class ShipRules : GroupValidatable
             ["SalvagingDisabledSuppressesResourceDrops"] = Bool,
             ["WeaponFireRevealDuration"] = Time.Instance,
             ["VitalCategories"] = Array(VitalCategoryInfo.Instance),
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
     #endregion
@@ -140,20 +139,20 @@ internal sealed class ShipRules : GroupValidatable
     {
         #region Required Nodes
         private static readonly ReadOnlyDictionary<string, Validatable> _required =
-            new()
+            new(new Dictionary<string, Validatable>()
             {
                 ["Category"] = ID<PartCategory>.Instance,
-            };
+            });
 
         protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
         #endregion
         #region Optional Nodes
         private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-            new()
+            new(new Dictionary<string, Validatable>()
             {
                 ["Min"] = Int,
                 ["Max"] = Int,
-            };
+            });
 
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
         #endregion
@@ -171,20 +170,20 @@ internal sealed class ShipRules : GroupValidatable
     {
         #region Required Nodes
         private static readonly ReadOnlyDictionary<string, Validatable> _required =
-            new()
+            new(new Dictionary<string, Validatable>()
             {
                 ["Category"] = ID<PartCategory>.Instance,
-            };
+            });
 
         protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
         #endregion
         #region Optional Nodes
         private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-            new()
+            new(new Dictionary<string, Validatable>()
             {
                 ["SingularKey"] = KeyString.Instance,
                 ["PluralKey"] = KeyString.Instance,
-            };
+            });
 
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
         #endregion

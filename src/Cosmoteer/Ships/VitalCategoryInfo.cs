@@ -13,11 +13,11 @@ internal sealed class VitalCategoryInfo : GroupValidatable
     /// Both keys are required, and there are no optional keys.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Category"] = ID<PartCategory>.Instance,
             ["WarningKey"] = KeyString.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion

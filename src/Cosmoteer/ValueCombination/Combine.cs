@@ -1,6 +1,5 @@
 using ObjectText.Misc;
 using ObjectText.Nodes;
-using ObjectText.Parsing.AST;
 using System.Collections.ObjectModel;
 using System.Linq;
 

@@ -1,10 +1,8 @@
-using ObjectText.Analyzer.Halfling.Graphics.Animation;
 using ObjectText.Analyzer.Halfling.Audio;
 using ObjectText.Analyzer.Halfling.Gui.Components;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using static ObjectText.Nodes.ParentNode;
-using ObjectText.Types;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System;
@@ -190,7 +188,7 @@ namespace ObjectText.Analyzer.Halfling.Gui
             { "DropTargetController", Components.WidgetDropTargetController.Instance },
             { "MenuBox", ScrollBox.Instance },
             { "MenuBoxRectController", Components.WidgetRelativeRectController.Instance },
-            { "FocusedWidgetManager", Misc.FocusedWidgetManager.Instance }
+            { "FocusedWidgetManager", FocusedWidgetManager.Instance }
         }.AsReadOnly();
         /// <summary>
         /// MenuSubCategory copies this table, so entries added here also apply to submenus.
@@ -390,7 +388,7 @@ namespace ObjectText.Analyzer.Halfling.Gui
                 { "FocusController", Components.WidgetMouseFocusController.Instance },
                 { "FocusStateAudio", Components.WidgetFocusStateAudio.Instance },
 
-                { "TextSelection", Misc.TextSelectionProvider.Instance },
+                { "TextSelection", TextSelectionProvider.Instance },
                 { "MouseTextSelector", Components.WidgetMouseTextSelector.Instance },
                 { "KeyboardTextSelector", Components.WidgetKeyboardTextSelector.Instance },
                 { "TextSelectionRenderer", Components.WidgetTextSelectionRenderer.Instance },

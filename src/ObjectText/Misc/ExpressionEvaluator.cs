@@ -134,7 +134,7 @@ internal static class ExpressionEvaluator
             }
             // Referenced fields are evaluated recursively as doubles, so a reference can point to
             // another expression.
-            if (Evaluate<double>(ref ctx, fieldNode) is not { } evalNode || double.IsNaN(evalNode) || double.IsInfinity(evalNode))
+            if (Evaluate<double>(ref ctx, fieldNode) is var evalNode && (double.IsNaN(evalNode) || double.IsInfinity(evalNode)))
             {
                 ctx.AddError(node, "Reference '(&" + path + ")' resolved to an invalid numeric value.");
                 return null;

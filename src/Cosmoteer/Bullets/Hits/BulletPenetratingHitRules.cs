@@ -69,6 +69,6 @@ namespace ObjectText.Analyzer.Cosmoteer.Bullets.Hits
 
 		protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
 		protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
-		protected override (string[] Keys, Validatable[] Instances)[] OptionalNullableAlternativePairs => _optionalNullableAlternativePairs;
+		protected override (string[], Validatable[])[] OptionalNullableAlternativePairs => _optionalNullableAlternativePairs;
 	}
 }

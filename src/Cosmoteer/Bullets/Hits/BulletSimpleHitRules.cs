@@ -54,5 +54,5 @@ internal sealed class BulletSimpleHitRules : BulletComponentRules.Leaf
 
 	protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
 	protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
-	protected override (string[] Keys, Validatable[] Instances)[] OptionalNullableAlternativePairs => _optionalNullableAlternativePairs;
+	protected override (string[], Validatable[])[] OptionalNullableAlternativePairs => _optionalNullableAlternativePairs;
 }

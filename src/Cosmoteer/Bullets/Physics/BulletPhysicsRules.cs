@@ -1,5 +1,4 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
-using ObjectText.Analyzer.Cosmoteer.Simulation.Physics;
 using ObjectText.Misc;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Misc;
 using ObjectText.Nodes;

@@ -3,6 +3,7 @@ using ObjectText.Analyzer.Cosmoteer.Factions;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Places factions across the galaxy; Factions is required and each element is checked by

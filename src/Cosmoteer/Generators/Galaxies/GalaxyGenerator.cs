@@ -1,4 +1,5 @@
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+using static ObjectText.Analyzer.BasicType;
 
 using System.Collections.ObjectModel;
 

@@ -2,6 +2,7 @@ using ObjectText.Analyzer.Cosmoteer.Modes.Career.Map;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Picks spawner rules from the Type field, with matching done without regard to case.

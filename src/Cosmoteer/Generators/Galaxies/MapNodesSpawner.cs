@@ -3,6 +3,7 @@ using ObjectText.Analyzer.Halfling.Generator;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+using static ObjectText.Analyzer.BasicType;
 
 internal sealed class MapNodesSpawner : GalaxySpawner.Leaf
 {

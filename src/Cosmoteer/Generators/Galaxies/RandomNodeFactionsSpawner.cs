@@ -3,6 +3,7 @@ using ObjectText.Analyzer.Cosmoteer.Factions;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
+using static ObjectText.Analyzer.BasicType;
 
 internal sealed class RandomNodeFactionsSpawner : GalaxySpawner.Leaf
 {

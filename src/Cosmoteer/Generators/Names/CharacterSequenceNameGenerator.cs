@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Both fields are required, so a character sequence generator with either one missing fails.

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Every Markov field is optional and nullable, so an empty Markov block still passes.

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Multi combines several sub-generators; each array entry is checked by Entry.

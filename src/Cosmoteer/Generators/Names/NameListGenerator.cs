@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Names is required and must be an array of strings.

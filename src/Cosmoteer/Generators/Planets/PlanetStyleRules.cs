@@ -2,6 +2,7 @@ using ObjectText.Analyzer.Cosmoteer.Generators.Textures;
 using System.Collections.ObjectModel;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Planets;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for a planet style group: HeightMaps must be present, while Layers and Spin may be left

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using static ObjectText.Analyzer.Cosmoteer.Generators.Planets.PlanetLayerRules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Planets;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Waves layer rules: Material is required and the leaf's shared options are extended with wave

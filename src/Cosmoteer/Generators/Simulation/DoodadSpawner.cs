@@ -1,7 +1,8 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Factions;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Doodads;
-using Wrapper = ObjectText.Analyzer.Core.Analysis.Validatable.Wrapper;
+using ObjectText.Misc;
+using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
 
@@ -20,7 +21,7 @@ class DoodadSpawner : SimObjectSpawner
 
 	protected sealed override ReadOnlyDictionary<string, Validatable> OptionalNodes => BaseOptional;
 	protected sealed override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => BaseOptionalNullable;
-	protected sealed override (string[] Names, Validatable[] Validatables)[] RequiredAlternativePairs => _requiredAlternativePairs;
+	protected sealed override (string[], Validatable[])[] RequiredAlternativePairs => _requiredAlternativePairs;
 
 	public DoodadSpawner() : base() { }
 

@@ -1,4 +1,6 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
+using ObjectText.Misc;
+using ObjectText.Nodes;
 using Nodes = ObjectText.Nodes;
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
 

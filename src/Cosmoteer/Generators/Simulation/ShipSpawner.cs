@@ -3,7 +3,7 @@ using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Generators.Names;
 using ObjectText.Analyzer.Cosmoteer.Ships.AI;
 using ObjectText.Nodes;
-using static ObjectText.Misc.Context;
+using ObjectText.Misc;
 using static ObjectText.Nodes.ParentNode;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Simulation;

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using ObjectText.Analyzer.Direct;
 using ObjectText.Analyzer.Cosmoteer;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Textures;

@@ -1,5 +1,4 @@
 using ObjectText.Analyzer.Halfling.Generator;
-using Wrapper = ObjectText.Analyzer.Core.Analysis.Validatable.Wrapper;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Textures;
 

@@ -1,6 +1,5 @@
 using static ObjectText.Analyzer.Cosmoteer.Generators.Textures.HeightMapLayer;
 using ObjectText.Analyzer.Halfling.Generator;
-using Wrapper = ObjectText.Analyzer.Core.Analysis.Validatable.Wrapper;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Textures;
 

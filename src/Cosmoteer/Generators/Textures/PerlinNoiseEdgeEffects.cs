@@ -1,5 +1,4 @@
 using ObjectText.Analyzer.Halfling.Generator;
-using Wrapper = ObjectText.Analyzer.Core.Analysis.Validatable.Wrapper;
 
 namespace ObjectText.Analyzer.Cosmoteer.Generators.Textures;
 
@@ -39,7 +38,7 @@ sealed class PerlinNoiseEdgeEffects : AlternativeGroupValidatable
 	];
 
 	protected sealed override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
-	protected sealed override (string[] Names, Validatable[] Validatables)[] OptionalAlternativePairs => _optionalAlternativePairs;
+	protected sealed override (string[], Validatable[])[] OptionalAlternativePairs => _optionalAlternativePairs;
 
 	public PerlinNoiseEdgeEffects() { }
 

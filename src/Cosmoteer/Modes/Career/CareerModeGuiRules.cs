@@ -1,11 +1,7 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Comms;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Dialogues;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Map;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials.Events;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials.Goals;
 using ObjectText.Analyzer.Cosmoteer.Resources;
 using ObjectText.Analyzer.Cosmoteer.Ships;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
@@ -124,8 +120,8 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career {
 			("IsPlayerInvulnerable", BasicType.Bool),
 			("ResourceDrainVsEnemies", BasicType.Float),
 			("ResourceDrainFromEnemies", BasicType.Float),
-			("StatusFactorsVsEnemies", BasicType.Dictionary(ID<StatusType>.Instance, Ships.Statuses.StatusFactors.Instance, "Key", "Value")),
-			("StatusFactorsFromEnemies", BasicType.Dictionary(ID<StatusType>.Instance, Ships.Statuses.StatusFactors.Instance, "Key", "Value")));
+			("StatusFactorsVsEnemies", BasicType.Dictionary(ID<StatusType>.Instance, StatusFactors.Instance, "Key", "Value")),
+			("StatusFactorsFromEnemies", BasicType.Dictionary(ID<StatusType>.Instance, StatusFactors.Instance, "Key", "Value")));
 
 		protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get => _required; }
 		protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get => _optional; }
@@ -164,7 +160,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career {
 	internal sealed class DangerLevelColorRules : GroupValidatable {
 		private static readonly ReadOnlyDictionary<string, Validatable> _required = Dict<string, Validatable>(
 			("Tier", BasicType.Int),
-			("Color", Drawing.Color.Instance));
+			("Color", Color.Instance));
 
 		protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get => _required; }
 		public override string Name { get => "DangerLevelColor"; }
@@ -243,12 +239,12 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career {
 			("SectorSize", BasicType.Float),
 			("UnexploredRadius", BasicType.Float),
 			("UnexploredTextureSizeFactor", BasicType.Int),
-			("UnexploredMaterial", Drawing.Material.Instance),
+			("UnexploredMaterial", Material.Instance),
 			("BreadcrumbPoints", BasicType.Int),
 			("BreadcrumbPointDistance", BasicType.Float),
-			("BreadcrumbTrailBeginColor", Drawing.Color.Instance),
-			("BreadcrumbTrailEndColor", Drawing.Color.Instance),
-			("BreadcrumbMaterial", Drawing.Material.Instance));
+			("BreadcrumbTrailBeginColor", Color.Instance),
+			("BreadcrumbTrailEndColor", Color.Instance),
+			("BreadcrumbMaterial", Material.Instance));
 
 		protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get => _required; }
 		public override string Name { get => "Exploration"; }

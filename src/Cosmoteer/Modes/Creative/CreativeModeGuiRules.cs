@@ -1,10 +1,8 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Drawing;
 using ObjectText.Analyzer.Cosmoteer.Ships;
 using ObjectText.Analyzer.Cosmoteer.Generators;
 using ObjectText.Analyzer.Cosmoteer.Generators.Names;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
-using ObjectText.Analyzer.Cosmoteer.Scenarios;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Overlays;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Doodads;
 using ObjectText.Analyzer.Halfling.Windows;

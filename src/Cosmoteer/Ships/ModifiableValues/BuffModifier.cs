@@ -23,6 +23,6 @@ internal class BuffModifier : ValueModifier.Leaf
 	public override string Name { get; } = "Buff";
 	protected override ReadOnlyDictionary<string, Validatable?> RequiredNodes => BaseRequired;
 	protected override ReadOnlyDictionary<string, Validatable?> OptionalNodes => BaseOptional;
-	protected sealed override (string[] RequiredNodeNames, Validatable[] RequiredNodeRules)[]
+	protected sealed override (string[], Validatable[])[]
 		RequiredAlternativePairs => _requiredAlternative;
 }

@@ -1,4 +1,5 @@
 namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for BuffRemap. It keeps the inherited buff-type alternative and also requires the

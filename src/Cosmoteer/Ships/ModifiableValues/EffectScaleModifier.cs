@@ -1,4 +1,5 @@
 namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for an EffectScale modifier, which adds an optional Exponent to the leaf base fields.

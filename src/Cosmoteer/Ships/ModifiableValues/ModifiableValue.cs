@@ -3,6 +3,7 @@ using ObjectText.Misc;
 using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Base class for numeric values that buffs can change. Each value is written either as a bare

@@ -1,4 +1,5 @@
 namespace ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
+using static ObjectText.Analyzer.BasicType;
 
 internal sealed class NamedValueRemapModifier : NamedValueModifier
 {

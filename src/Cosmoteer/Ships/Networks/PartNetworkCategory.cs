@@ -1,7 +1,6 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts.Resources;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
 

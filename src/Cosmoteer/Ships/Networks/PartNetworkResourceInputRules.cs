@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts.Resources;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
 

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Resources;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
 

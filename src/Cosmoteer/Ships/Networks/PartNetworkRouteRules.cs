@@ -5,6 +5,7 @@ using ObjectText.Nodes;
 using ParentNode = ObjectText.Nodes.ParentNode;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for a network route, which is written either as a three-element list or as a group with

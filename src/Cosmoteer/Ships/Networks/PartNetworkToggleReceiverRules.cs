@@ -1,6 +1,7 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for a NetworkToggleReceiver component. Mode is required, and the optional fields add to

@@ -2,6 +2,7 @@ using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for a NetworkTriggerReceiver component, which has no required fields of its own.

@@ -1,6 +1,7 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Networks;
+using static ObjectText.Analyzer.BasicType;
 
 /// <summary>
 /// Rules for a NetworkValueReceiver component. Mode is required and must be a MultiValueMode enum

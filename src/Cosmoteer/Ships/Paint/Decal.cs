@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Paint;
 

@@ -1,4 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
+using ObjectText.Misc;
 using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts;

@@ -153,7 +153,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts
         public static readonly PartRules Instance = new();
         protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
-        protected override (string[] keys, Validatable[] validatable)[] OptionalAlternativePairs => _optionalAlternative;
+        protected override (string[], Validatable[])[] OptionalAlternativePairs => _optionalAlternative;
         protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
         {
             // A part definition must be a group; any other node kind gets one error and no field
@@ -397,7 +397,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts
 
         public static readonly RelativePartCriteria Instance = new();
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
-        protected override (string[] keys, Validatable[] validatable)[] OptionalAlternativePairs => _optionalAlternativePairs;
+        protected override (string[], Validatable[])[] OptionalAlternativePairs => _optionalAlternativePairs;
 
         public override string Name => "RelativePartCriteria";
     }

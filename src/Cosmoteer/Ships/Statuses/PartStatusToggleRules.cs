@@ -1,5 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
+using static ObjectText.Analyzer.BasicType;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 

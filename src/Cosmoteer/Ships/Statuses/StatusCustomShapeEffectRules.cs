@@ -1,6 +1,6 @@
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
-using static ObjectText.Analyzer.Cosmoteer.Ships.BasicType;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
+using static ObjectText.Analyzer.BasicType;
+using static ObjectText.Analyzer.GameEnums;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 
@@ -11,10 +11,10 @@ internal sealed class StatusCustomShapeEffectRules : GroupValidatable
 {
     #region Required Nodes
     private static readonly ReadOnlyDictionary<string, Validatable> _required =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Effects"] = MultiMediaEffectRules.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get; } = _required;
     #endregion
@@ -23,11 +23,11 @@ internal sealed class StatusCustomShapeEffectRules : GroupValidatable
     /// StatusValueType selects how the status value maps to the effect value.
     /// </summary>
     private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["StatusValueToEffectValueType"] = StatusValueType,
             ["RectSizeFactor"] = Vector2.Instance,
-        };
+        });
 
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } =  _optional;
     #endregion

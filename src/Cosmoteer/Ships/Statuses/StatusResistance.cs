@@ -1,5 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
-using static ObjectText.Analyzer.Cosmoteer.Ships.Range;
+using static ObjectText.Analyzer.Range;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 
@@ -10,11 +10,11 @@ internal sealed class StatusResistance : GroupValidatable
 {
     #region Optional Nodes
     private static readonly ReadOnlyDictionary<string, Validatable> _optional =
-        new()
+        new(new Dictionary<string, Validatable>()
         {
             ["Value"] = Range.Instance(ModifiableFloat.Instance),
             ["Duration"] = Range.Instance(ModifiableFloat.Instance),
-        };
+        });
     
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes { get; } = _optional;
     #endregion

@@ -1,6 +1,6 @@
 using ObjectText.Misc;
 using ObjectText.Nodes;
-using ObjectText.Nodes.ParentNode;
+using static ObjectText.Nodes.ParentNode;
 
 namespace ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
 

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using ObjectText.Misc;
 using ObjectText.Nodes;
-using ObjectText.Nodes.ParentNode;
+using static ObjectText.Nodes.ParentNode;
 
 namespace ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
 

@@ -1,4 +1,3 @@
-using ObjectText.Analyzer.Halfling.Graphics.Shapes;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using System.Collections.ObjectModel;

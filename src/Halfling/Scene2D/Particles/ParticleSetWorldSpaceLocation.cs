@@ -23,6 +23,6 @@ internal sealed class ParticleSetWorldSpaceLocation : BaseParticleDataUpdater
 		new Dictionary<string, Validatable>(BaseOptional)
 		{
 			{ "LocationOut", ParticleDataID.Instance },
-			{ "LocalLocation", Scene2D.Vector2.Instance }
+			{ "LocalLocation", Vector2.Instance }
 		});
 }

@@ -23,6 +23,6 @@ internal sealed class ParticleSetWorldSpaceRotation : BaseParticleDataUpdater
 		new Dictionary<string, Validatable>(BaseOptional)
 		{
 			{ "RotationOut", ParticleDataID.Instance },
-			{ "LocalRotation", Scene2D.Direction.Instance }
+			{ "LocalRotation", Direction.Instance }
 		});
 }

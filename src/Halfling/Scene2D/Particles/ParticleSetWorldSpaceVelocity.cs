@@ -23,6 +23,6 @@ internal sealed class ParticleSetWorldSpaceVelocity : BaseParticleDataUpdater
 		new Dictionary<string, Validatable>(BaseOptional)
 		{
 			{ "VelocityOut", ParticleDataID.Instance },
-			{ "LocalVelocity", Scene2D.Vector2.Instance }
+			{ "LocalVelocity", Vector2.Instance }
 		});
 }

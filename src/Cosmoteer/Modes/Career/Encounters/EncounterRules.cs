@@ -3,10 +3,6 @@ using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Factions;
 using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Links;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Placements.SectorPlacements;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Positions;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Radiuses;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Encounters;
 

@@ -5,10 +5,6 @@ using ObjectText.Analyzer.Cosmoteer.Factions;
 using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
 using ObjectText.Analyzer.Halfling.Audio;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Links;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Placements.SectorPlacements;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Positions;
-using ObjectText.Analyzer.Cosmoteer.Generators.Galaxies.Radiuses;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Encounters;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.TradeRoutes;
 

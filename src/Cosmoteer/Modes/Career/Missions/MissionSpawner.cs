@@ -1,6 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimEvents.Tasks;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions
 {

@@ -59,7 +59,7 @@ sealed class TechRules : AlternativeGroupValidatable
 
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
-    protected override (string[] RequiredAlternative, Validatable[] Instances)[] RequiredAlternativePairs => _requiredAlternative;
+    protected override (string[], Validatable[])[] RequiredAlternativePairs => _requiredAlternative;
 
     public override string Name => "Tech";
 

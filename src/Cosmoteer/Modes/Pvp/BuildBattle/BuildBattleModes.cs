@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimSpawner;
+using static ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimSpawner;
 using ObjectText.Analyzer.Cosmoteer.Ships;
 using ObjectText.Analyzer.Cosmoteer.Ships.AI;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
@@ -53,11 +53,11 @@ sealed class BuildBattleModeRules : PvpModeRules
         required["StashIcon"] = Sprite.Instance;
         required["SendToStashIcon"] = Sprite.Instance;
         required["BuildGameSpeed"] = BasicType.Float;
-        required["CapturePointIncomeInterval"] = Modding.Creatures.Time.Instance;
-        required["BaseCountdownInterval"] = Modding.Creatures.Time.Instance;
-        required["FastCountdownStart"] = Modding.Creatures.Time.Instance;
-        required["FastCountdownInterval"] = Modding.Creatures.Time.Instance;
-        required["FastestCountdownStart"] = Modding.Creatures.Time.Instance;
+        required["CapturePointIncomeInterval"] = Time.Instance;
+        required["BaseCountdownInterval"] = Time.Instance;
+        required["FastCountdownStart"] = Time.Instance;
+        required["FastCountdownInterval"] = Time.Instance;
+        required["FastestCountdownStart"] = Time.Instance;
         required["ShipRules"] = ID<ShipRules>.Instance;
         required["AIRules"] = ID<ShipAIRules>.Instance;
         required["RandomOfferingsPerRound"] = BasicType.Int;

@@ -4,15 +4,10 @@ using ObjectText.Analyzer.Cosmoteer.Resources;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Statuses;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Dialogues;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Map;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials.Events;
-using ObjectText.Analyzer.Cosmoteer.Modes.Career.Tutorials.Goals;
 using ObjectText.Analyzer.Cosmoteer.Modes.Creative;
 using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.BuildBattle;
-using ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Duel;
 
 using System.Collections.ObjectModel;
 using ObjectText.Misc;

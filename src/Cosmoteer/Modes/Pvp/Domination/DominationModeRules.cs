@@ -1,8 +1,7 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimSpawner;
-using ObjectText.Analyzer.Cosmoteer.Modding.Creatures;
+using static ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimSpawner;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Doodads;
 using ObjectText.Analyzer.Halfling.Audio;
 using ObjectText.Misc;
@@ -33,7 +32,7 @@ sealed class CapturePointRules : GroupValidatable
         ["MinimapThicknessScale"] = BasicType.Float,
         ["ProgressCircleTransitionDuration"] = Time.Instance,
         ["ColorTransitionDuration"] = Time.Instance,
-        ["TransitionColorMultiply"] = Halfling.Graphics.Color.Instance,
+        ["TransitionColorMultiply"] = Color.Instance,
         ["NeutralIcon"] = Sprite.Instance,
         ["OwnedIcon"] = Sprite.Instance,
         ["AlertSound"] = ISoundEffect.Instance,

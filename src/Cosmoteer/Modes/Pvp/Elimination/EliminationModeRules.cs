@@ -18,8 +18,8 @@ sealed class EliminationModeRules : PvpModeRules
         {
             ["Icon"] = Sprite.Instance,
             ["VictoryConditions"] = BasicType.Array(VictoryCondition.Instance),
-            ["FullHealthColor"] = Halfling.Graphics.Color.Instance,
-            ["ZeroHealthColor"] = Halfling.Graphics.Color.Instance,
+            ["FullHealthColor"] = Color.Instance,
+            ["ZeroHealthColor"] = Color.Instance,
         });
 
     public override string Name => "EliminationMode";

@@ -30,7 +30,7 @@ class PointmatchModeRules : PvpModeRules
     protected static readonly ReadOnlyDictionary<string, Validatable> BaseOptional =
         new(new Dictionary<string, Validatable>(PvpModeRules.BaseOptional)
         {
-            ["ShipSpawnInvulnerabilityDuration"] = Modding.Creatures.Time.Instance,
+            ["ShipSpawnInvulnerabilityDuration"] = Time.Instance,
         });
 
     public override string Name => "PointmatchMode";

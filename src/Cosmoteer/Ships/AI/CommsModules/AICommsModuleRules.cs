@@ -1,4 +1,3 @@
-using ObjectText.Analyzer.Cosmoteer.FIles;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.AI.CommsModules;
 

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.Rendering;
-using static GameEnums;
+using static ObjectText.Analyzer.GameEnums;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Blueprints.Graphics;
 

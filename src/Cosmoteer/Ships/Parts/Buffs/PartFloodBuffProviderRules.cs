@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Ships.Parts.Regions;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Buffs;
 

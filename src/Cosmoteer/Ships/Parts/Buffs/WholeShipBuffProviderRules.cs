@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using ObjectText.Analyzer.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Buffs;
 

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
+using static ObjectText.Analyzer.GameEnums;
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Construction;
 
 

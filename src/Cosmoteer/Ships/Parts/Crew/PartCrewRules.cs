@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using static ObjectText.Analyzer.Cosmoteer.Ships.Parts.Logic.PartMultiToggleRules;
-using static ObjectText.Analyzer.Cosmoteer.Ships.GameEnums;
+using static ObjectText.Analyzer.GameEnums;
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Crew;
 
 

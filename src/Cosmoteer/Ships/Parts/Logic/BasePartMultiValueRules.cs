@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Cosmoteer;
 using ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using static ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.PartMultiValue.Rules;

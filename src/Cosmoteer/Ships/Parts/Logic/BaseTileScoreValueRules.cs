@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Misc;
 using ObjectText.Nodes;

@@ -1,8 +1,7 @@
-using Cosmoteer;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Misc;
 using System.Collections.ObjectModel;
-using static ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.PartMultiValue;
+using Rules = ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.PartMultiValue.Rules;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Logic;
 

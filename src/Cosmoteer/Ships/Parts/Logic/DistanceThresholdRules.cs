@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Misc;

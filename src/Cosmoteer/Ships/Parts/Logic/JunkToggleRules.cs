@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.JunkCore;
 using ObjectText.Misc;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Misc;
 using System.Collections.ObjectModel;
 using static ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.PartChainableProxy.Rules;

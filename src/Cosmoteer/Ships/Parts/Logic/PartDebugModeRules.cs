@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Cosmoteer.Game.Source.Ships.Parts.Logic.DebugMode;
 using ObjectText.Misc;
 using System.Collections.ObjectModel;

@@ -16,7 +16,7 @@ internal sealed class PartToggleProxyRules : PartComponentRules.Leaf
 		});
 
 	private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(
-		new Dictionary<string, Validatable>(Leaf.BaseOptional)
+		new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
 		{
 			{ "IsOnWhenNotConnected", BasicType.Bool }
 		});

@@ -18,7 +18,7 @@ internal sealed class PartToggleValueSelectorRules : PartComponentRules.Leaf
 		});
 
 	private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(
-		new Dictionary<string, Validatable>(Leaf.BaseOptional)
+		new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
 		{
 			{ "BlueprintToggle", ID<PartComponentRules>.Instance },
 			{ "IncludeInPhysical", BasicType.Bool },

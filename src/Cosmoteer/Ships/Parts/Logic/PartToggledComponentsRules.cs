@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Extensions;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Misc;
 using ObjectText.Nodes;
@@ -20,7 +19,7 @@ internal sealed class PartToggledComponentsRules : PartComponentRules.Leaf
 		});
 
 	private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(
-		new Dictionary<string, Validatable>(Leaf.BaseOptional)
+		new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
 		{
 			{ "Invert", BasicType.Bool },
 			{ "IncludeInBlueprints", GameEnums.IncludeInBlueprintsMode }

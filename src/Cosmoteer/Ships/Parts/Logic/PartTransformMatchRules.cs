@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Rules;
 using ObjectText.Analyzer.Cosmoteer.Simulation;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Logic;

@@ -23,7 +23,7 @@ internal sealed class PartValueLerpRules : PartComponentRules.Leaf
     /// Both ranges hold modifiable floats, so they may be written as expressions rather than plain
     /// numbers; clamping on either side is optional.
     /// </summary>
-    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(Leaf.BaseOptional)
+    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
     {
         {"InputRange", Range.Instance(ModifiableFloat.Instance)},
         {"OutputRange", Range.Instance(ModifiableFloat.Instance)},

@@ -24,7 +24,7 @@ internal sealed class PartValueOperationRules : PartComponentRules.Leaf
     /// The min, max and NaN fallback values are plain floats, not modifiable values. A duplicate
     /// key here would throw at type initialization.
     /// </summary>
-    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(Leaf.BaseOptional)
+    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
     {
         {"MinValue", BasicType.Float},
         {"MaxValue", BasicType.Float},

@@ -18,7 +18,7 @@ internal sealed class PartValueProxyRules : PartComponentRules.Leaf
         {"", ProxyRules.Instance},
     });
 
-    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(Leaf.BaseOptional)
+    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
     {
         {"ValueWhenNotConnected", BasicType.Float},
     });

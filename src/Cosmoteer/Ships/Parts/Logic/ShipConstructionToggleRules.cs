@@ -9,7 +9,7 @@ internal sealed class ShipConstructionToggleRules : PartComponentRules.Leaf
 {
     public static readonly ShipConstructionToggleRules Instance = new();
 
-    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(Leaf.BaseOptional)
+    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
     {
         {"IgnoreRepairs", BasicType.Bool},
     });

@@ -26,7 +26,7 @@ internal sealed class TriggeredPartSwapRules : PartComponentRules.Leaf
     /// The rotation is checked only as an int, with no range. The health fraction is a modifiable
     /// float.
     /// </summary>
-    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(Leaf.BaseOptional)
+    private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(PartComponentRules.Leaf.BaseOptional)
     {
         {"NewPartRotation", BasicType.Int},
         {"NewPartFlip", BasicType.Bool},

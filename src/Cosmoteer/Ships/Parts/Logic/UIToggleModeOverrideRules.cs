@@ -27,6 +27,6 @@ internal sealed class UIToggleModeOverrideRules : PartComponentRules.Leaf
     /// <summary>
     /// It adds no optional fields of its own and reuses the leaf defaults.
     /// </summary>
-    protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => Leaf.BaseOptional;
+    protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => PartComponentRules.Leaf.BaseOptional;
     public override string Name => "UIToggleModeOverride";
 }

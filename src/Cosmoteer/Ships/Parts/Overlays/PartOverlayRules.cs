@@ -1,4 +1,3 @@
-using Cosmoteer;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Cosmoteer.Game.Source.Ships.Parts.Overlays;
 using ObjectText.Misc;

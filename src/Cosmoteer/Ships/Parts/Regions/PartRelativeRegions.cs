@@ -1,7 +1,5 @@
 using System.Collections.ObjectModel;
-using Cosmoteer;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Ships.Parts.BlueprintRenderers;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using static ObjectText.Cosmoteer.Game.Source.Ships.Parts.Regions.RelativeAreaPartRegion;

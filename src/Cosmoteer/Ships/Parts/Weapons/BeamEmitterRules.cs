@@ -5,7 +5,6 @@ using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Analyzer.Cosmoteer.Simulation;
 using ObjectText.Analyzer.Cosmoteer.Simulation.HitEffects;
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
-using ObjectText.Parsing;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Weapons;
 
@@ -121,7 +120,7 @@ internal sealed class BeamEmitterRules : EmitterRules {
     /// </summary>
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
     protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
-    protected override (string[] Keys, Validatable[] Values)[] OptionalAlternativePairs => _optionalAlternative;
+    protected override (string[], Validatable[])[] OptionalAlternativePairs => _optionalAlternative;
     protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
 
     /// <summary>

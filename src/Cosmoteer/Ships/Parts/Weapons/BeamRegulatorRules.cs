@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
-using ObjectText.Parsing;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Weapons;
 

@@ -3,7 +3,6 @@ using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Analyzer.Cosmoteer.Simulation;
 using ObjectText.Analyzer.Cosmoteer.Simulation.Overlays;
-using ObjectText.Parsing;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Weapons;
 

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
-using ObjectText.Parsing;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Weapons;
 

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Parsing;
 
 namespace ObjectText.Analyzer.Cosmoteer.Ships.Parts.Weapons;
 

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 
 using ObjectText.Analyzer.Halfling.Particles;
 using ObjectText.Analyzer.Halfling.Particles.Renderers;
-using ObjectText.Analyzer.Halfling.Particles.Data;
 
 using ObjectText.Analyzer.Halfling.Generator;
 

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 
 using ObjectText.Analyzer.Halfling.Particles;
 using ObjectText.Analyzer.Halfling.Particles.Renderers;
-using ObjectText.Analyzer.Halfling.Particles.Data;
 
 namespace ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects.ParticleRenderers
 {

@@ -3,7 +3,7 @@ using ObjectText.Analyzer.Halfling.Particles;
 using ObjectText.Analyzer.Halfling.Particles.Updaters;
 using ObjectText.Misc;
 using ObjectText.Nodes;
-using ObjectText.Nodes.ParentNode;
+using static ObjectText.Nodes.ParentNode;
 
 namespace ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects.ParticleUpdaters;
 

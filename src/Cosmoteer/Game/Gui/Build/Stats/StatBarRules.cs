@@ -1,6 +1,7 @@
 namespace ObjectText.Analyzer.Cosmoteer.Game.Gui.Build.Stats
 {
 	using System;
+	using Range = ObjectText.Analyzer.Range;
 	using System.Collections.Generic;
 	using System.Collections.ObjectModel;
 	using ObjectText.Analyzer.Cosmoteer;

@@ -1,4 +1,3 @@
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimEvents;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives
 {

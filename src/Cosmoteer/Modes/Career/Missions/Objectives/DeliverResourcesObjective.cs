@@ -1,6 +1,5 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimEvents.Tasks;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives
 {
@@ -38,7 +37,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives
 			public override string Name => "DeliverResources";
 			protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
 			protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
-			protected override (string[] keys, Validatable[] values)[] RequiredAlternativePairs => _requiredAlternative;
+			protected override (string[], Validatable[])[] RequiredAlternativePairs => _requiredAlternative;
 		}
 	}
 }

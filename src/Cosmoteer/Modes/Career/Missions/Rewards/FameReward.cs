@@ -1,4 +1,3 @@
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimEvents.Tasks;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Rewards
 {

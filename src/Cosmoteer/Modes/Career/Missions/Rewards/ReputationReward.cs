@@ -1,5 +1,4 @@
 using ObjectText.Analyzer.Cosmoteer.Data;
-using ObjectText.Analyzer.Cosmoteer.Generators.Simulation.SimEvents.Tasks;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Rewards
 {

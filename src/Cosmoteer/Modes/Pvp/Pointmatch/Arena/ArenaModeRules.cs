@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using ObjectText.Analyzer.Cosmoteer.Modding.Creatures;
 using ObjectText.Analyzer.Halfling.Audio;
 
 namespace ObjectText.Analyzer.Cosmoteer.Modes.Pvp.Pointmatch.Arena;
