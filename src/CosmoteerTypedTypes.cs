@@ -1,3 +1,4 @@
+using ObjectText.Misc;
 using ObjectText.Nodes;
 
 namespace ObjectText.Analyzer;

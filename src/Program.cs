@@ -1,4 +1,9 @@
 using Newtonsoft.Json.Linq;
+using ObjectText.Misc;
+using OmniSharp.Extensions.LanguageServer.Protocol;
+using OmniSharp.Extensions.LanguageServer.Protocol.Document;
+using OmniSharp.Extensions.LanguageServer.Protocol.Models;
+using OmniSharp.Extensions.LanguageServer.Protocol.Server.Capabilities;
 using OmniSharp.Extensions.LanguageServer.Server;
 
 namespace ObjectText;
@@ -29,5 +34,22 @@ public static class Program
                     ?? throw new ArgumentException("The initialization option 'cosmoteerPath' (the game folder that holds Data/) is missing.");
                 LanguageServerStateProvider.Instance = new LanguageServerState(server, Path.GetFullPath(root));
                 return Task.CompletedTask;
-            }));
+            })
+            // The handlers take the state when they run, since it exists only after initialize.
+            .OnDidOpenTextDocument(p => Opened(p.TextDocument.Uri, p.TextDocument.Text), (_, _) => new() { DocumentSelector = Rules })
+            .OnDidChangeTextDocument(p => Opened(p.TextDocument.Uri, p.ContentChanges.Last().Text),
+                (_, _) => new() { DocumentSelector = Rules, SyncKind = TextDocumentSyncKind.Full })
+            .OnDidCloseTextDocument(p => LanguageServerStateProvider.Instance.SetOpenText(new AbsolutePath(p.TextDocument.Uri.GetFileSystemPath()), null),
+                (_, _) => new() { DocumentSelector = Rules })
+            .OnReferences((p, ct) => new ReferencesHandler(LanguageServerStateProvider.Instance).Handle(p, ct),
+                (capability, client) => new ReferencesHandler(LanguageServerStateProvider.Instance).GetRegistrationOptions(capability, client)));
+
+    private static readonly TextDocumentSelector Rules = TextDocumentSelector.ForPattern("**/*.rules");
+
+    private static void Opened(DocumentUri uri, string text)
+    {
+        var path = new AbsolutePath(uri.GetFileSystemPath());
+        LanguageServerStateProvider.Instance.SetOpenText(path, text);
+        LanguageServerStateProvider.Instance.ReadAndPublish(path);
+    }
 }

@@ -45,9 +45,9 @@ namespace ObjectText
 				if (referenceNode.FileRoot is { } referenceFile)
 				{
 					// Token offsets are converted to line and column positions through the file
-					// that holds the reference.
-					int start = referenceNode.TotalToken.Start;
-					int end = referenceNode.TotalToken.End;
+					// that holds the reference; a math reference's tokens count from its value.
+					int start = referenceNode.TotalToken.Start + ((referenceNode as MathReferenceNode)?.FileOffset ?? 0);
+					int end = start + referenceNode.TotalToken.Length;
 					locations.Add(new Location
 						{ Uri = DocumentUri.FromFileSystemPath(referenceFile.FilePath), Range = new Range(referenceFile.GetPosition(start), referenceFile.GetPosition(end)) });
 				}

@@ -37,7 +37,7 @@ namespace ObjectText.Misc
         /// </summary>
         private static string GetCorrectedPath(string path)
         {
-            if (File.Exists(path) || Directory.Exists(path))
+            if (File.Exists(path) || System.IO.Directory.Exists(path))
                 return path;
             string? parent = Path.GetDirectoryName(path);
             string filename = Path.GetFileName(path);
@@ -45,8 +45,8 @@ namespace ObjectText.Misc
             if (string.IsNullOrEmpty(parent))
                 parent = ".";
             string parentWithCorrectCasing = GetCorrectedPath(parent);
-            return Directory.GetFiles(parentWithCorrectCasing).FirstOrDefault(f => Path.GetFileName(f).Equals(filename, StringComparison.OrdinalIgnoreCase))
-                ?? Directory.GetDirectories(parentWithCorrectCasing).FirstOrDefault(d => Path.GetFileName(d).Equals(filename, StringComparison.OrdinalIgnoreCase))
+            return System.IO.Directory.GetFiles(parentWithCorrectCasing).FirstOrDefault(f => Path.GetFileName(f).Equals(filename, StringComparison.OrdinalIgnoreCase))
+                ?? System.IO.Directory.GetDirectories(parentWithCorrectCasing).FirstOrDefault(d => Path.GetFileName(d).Equals(filename, StringComparison.OrdinalIgnoreCase))
                 ?? Path.Combine(parentWithCorrectCasing, filename);
         }
 

@@ -6,6 +6,7 @@ namespace ObjectText.Nodes;
 public abstract class GroupNodeEx : GroupNode
 {
     private Token _colon;
+    private protected Token _terminator;
 
     private readonly InheritanceListNode _inheritanceList;
     public InheritanceListNode InheritanceList => _inheritanceList;

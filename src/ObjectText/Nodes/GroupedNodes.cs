@@ -11,6 +11,7 @@ public class GroupedGroupNode : GroupNodeEx, IGroupedNodeEx
 {
     private readonly string _name;
     public string Name => _name;
+    public new GroupNode Parent { get; private set; }
 
     /// <summary>
     /// After the base call, reads at most two tokens: one optional whitespace or comment token,
@@ -113,6 +114,7 @@ public class GroupedListNode : ListNodeEx, IGroupedNodeEx
 {
     private readonly string _name;
     public string Name => _name;
+    public new GroupNode Parent { get; private set; }
 
     internal GroupedListNode(ref Context ctx, Tokenizer tok, GroupNode parent, Token name, Token colon, InheritanceListNode? inheritanceList, Token beginBracket, out Token? out1, out Token? out2)
         : base(ref ctx, tok, parent, colon, inheritanceList)

@@ -8,6 +8,7 @@ namespace ObjectText.Nodes;
 
 public class ListedGroupNode : GroupNodeEx, IListedNodeEx
 {
+    public new ListNode Parent { get; private set; }
     /// <summary>
     /// An unnamed entry in a list. It follows the same two-token lookahead as the named nodes.
     /// </summary>
@@ -91,6 +92,7 @@ public class ListedGroupNode : GroupNodeEx, IListedNodeEx
 
 public class ListedListNode : ListNodeEx, IListedNodeEx
 {
+    public new ListNode Parent { get; private set; }
     /// <summary>
     /// Like ListedGroupNode, but it also remembers the whitespace or comment that came before its
     /// terminator.

@@ -18,6 +18,8 @@ namespace ObjectText.Nodes
         {
             public TNode Child { get; init; } = Child;
             public InheritanceContext? Context { get; init; } = Context;
+
+            public static implicit operator ChildWithContext<TNode>((TNode Child, InheritanceContext? Context) pair) => new(pair.Child, pair.Context);
         }
 
         public OTChildCollection LocalChildren
