@@ -1,3 +1,6 @@
+using ObjectText.Analyzer;
+using ObjectText.Analyzer.Cosmoteer.Data;
+using ObjectText.Analyzer.Cosmoteer.Mods;
 using ObjectText.Misc;
 using ObjectText.Nodes;
 using OmniSharp.Extensions.LanguageServer.Protocol;
@@ -18,14 +21,34 @@ public class LanguageServerState
     private readonly ILanguageServerFacade _server;
     private readonly Dictionary<AbsolutePath, OTFile> _files = [];
     private readonly Dictionary<AbsolutePath, string> _openTexts = [];
+    /// <summary>Files the last analysis published diagnostics for, so that they can be cleared.</summary>
+    private HashSet<AbsolutePath> _published = [];
+    /// <summary>Files that the mods' actions modified or referenced in the current analysis.</summary>
+    private readonly HashSet<AbsolutePath> _modFiles = [];
 
     public string CosmoteerRootFolder { get; }
+
+    /// <summary>The game's Data/cosmoteer.rules, with the open mods' actions applied.</summary>
+    public OTFile? CosmoteerRules { get; private set; }
+
+    private AbsolutePath CosmoteerRulesPath => new(CosmoteerRootFolder, "Data", "cosmoteer.rules");
 
     public LanguageServerState(ILanguageServerFacade server, string cosmoteerRootFolder)
     {
         _server = server;
         CosmoteerRootFolder = cosmoteerRootFolder;
     }
+
+    /// <summary>Reads the game's rules; their errors come with the first analysis.</summary>
+    internal void ReadCosmoteerRules()
+    {
+        var ctx = new Context(0);
+        if (File.Exists(CosmoteerRulesPath))
+            CosmoteerRules = ReadFile(ref ctx, CosmoteerRulesPath);
+    }
+
+    public void AddModifiedFile(AbsolutePath path, GroupNode action) => _modFiles.Add(path);
+    public void AddModReferencedFiles(AbsolutePath path) => _modFiles.Add(path);
 
     /// <summary>The file read at path; a file not read yet is read now (its errors are dropped).</summary>
     public bool TryGetFile(AbsolutePath path, [NotNullWhen(true)] out OTFile? file)
@@ -68,14 +91,43 @@ public class LanguageServerState
         return file;
     }
 
-    /// <summary>Reads the file with a fresh Context and publishes its diagnostics (an empty list clears old ones).</summary>
+    /// <summary>
+    /// Reads every open file and the game's rules anew with a fresh Context, so that no change
+    /// of an earlier run's mod actions is left; applies the actions of each open mod.rules;
+    /// validates the game's rules; then publishes the diagnostics of every file that has some,
+    /// and an empty list for each open, mod-touched or earlier published file that has none.
+    /// </summary>
     public void ReadAndPublish(AbsolutePath path)
     {
         var ctx = new Context(0);
-        ReadFile(ref ctx, path);
-        ctx.Diagnostics.TryAdd(path, []);
-        foreach ((AbsolutePath file, List<Diagnostic> diagnostics) in ctx.Diagnostics)
-            _server.TextDocument.PublishDiagnostics(new PublishDiagnosticsParams { Uri = DocumentUri.FromFileSystemPath(file), Diagnostics = diagnostics });
+        _files.Clear();
+        _modFiles.Clear();
+        foreach (AbsolutePath open in _openTexts.Keys.Append(path).Distinct().ToArray())
+            ReadFile(ref ctx, open);
+        CosmoteerRules = null;
+        if (_files.TryGetValue(CosmoteerRulesPath, out OTFile? rules) || File.Exists(CosmoteerRulesPath))
+            CosmoteerRules = rules ?? ReadFile(ref ctx, CosmoteerRulesPath);
+
+        foreach (OTFile mod in _openTexts.Keys.Where(p => p.Filename == "mod.rules").Select(p => _files[p]).ToArray())
+        {
+            ModInfo.Instance.ValidateNode(new(mod, null), ref ctx);
+            if (mod.TryGetNode(ref ctx, "Actions", out IGroupedNode? actions) && actions is ListNode actionList)
+                foreach (INode action in actionList.GetChildren(ref ctx))
+                    if (action is GroupNode actionGroup)
+                        ModAction.ApplyPreLoadMods(ref ctx, actionGroup);
+        }
+
+        if (CosmoteerRules is not null)
+            Rules.Instance.ValidateNode(new(CosmoteerRules, null), ref ctx);
+
+        HashSet<AbsolutePath> published = [.. ctx.Diagnostics.Keys, .. _openTexts.Keys, .. _modFiles, path];
+        foreach (AbsolutePath file in published.Union(_published))
+            _server.TextDocument.PublishDiagnostics(new PublishDiagnosticsParams
+            {
+                Uri = DocumentUri.FromFileSystemPath(file),
+                Diagnostics = ctx.Diagnostics.TryGetValue(file, out List<Diagnostic>? diagnostics) ? diagnostics : []
+            });
+        _published = published;
     }
 
     public void LogInfo(string message) => _server.Window.LogInfo(message);

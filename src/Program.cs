@@ -33,6 +33,7 @@ public static class Program
                 string root = (request.InitializationOptions as JToken)?["cosmoteerPath"]?.ToString()
                     ?? throw new ArgumentException("The initialization option 'cosmoteerPath' (the game folder that holds Data/) is missing.");
                 LanguageServerStateProvider.Instance = new LanguageServerState(server, Path.GetFullPath(root));
+                LanguageServerStateProvider.Instance.ReadCosmoteerRules();
                 return Task.CompletedTask;
             })
             // The handlers take the state when they run, since it exists only after initialize.

@@ -45,6 +45,8 @@ namespace ObjectText.Misc
             if (string.IsNullOrEmpty(parent))
                 parent = ".";
             string parentWithCorrectCasing = GetCorrectedPath(parent);
+            if (!System.IO.Directory.Exists(parentWithCorrectCasing))
+                return Path.Combine(parentWithCorrectCasing, filename);
             return System.IO.Directory.GetFiles(parentWithCorrectCasing).FirstOrDefault(f => Path.GetFileName(f).Equals(filename, StringComparison.OrdinalIgnoreCase))
                 ?? System.IO.Directory.GetDirectories(parentWithCorrectCasing).FirstOrDefault(d => Path.GetFileName(d).Equals(filename, StringComparison.OrdinalIgnoreCase))
                 ?? Path.Combine(parentWithCorrectCasing, filename);
