@@ -50,10 +50,30 @@ internal class ID<T> : Validatable
 
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx) { }
 
+	/// <summary>
+	/// Gives the node's name (a listed field's value) its index in the scope, the same index each
+	/// time the name comes again.
+	/// </summary>
 	private static int Register(ref Context ctx, INode node, string scopeKey)
 	{
-		return 0;
+		var name = node is FieldNode field ? field.Value : node.TryGetName(ref ctx) ?? "";
+		using var _ = s_lock.EnterScope();
+		if (!s_scopeToNames.TryGetValue(scopeKey, out var names))
+		{
+			s_scopeToNames[scopeKey] = names = [];
+			s_scopeToIndices[scopeKey] = [];
+		}
+		if (!names.TryGetValue(name, out var index))
+		{
+			names[name] = index = s_nextIndex++;
+			s_scopeToIndices[scopeKey][index] = name;
+		}
+		return index;
 	}
+
+	public override bool Equals(object? obj) => obj is ID<T> other && other._index == _index;
+	public override int GetHashCode() => _index;
+	public override string ToString() => s_scopeToIndices.Values.Select(n => n.GetValueOrDefault(_index)).FirstOrDefault(n => n is not null) ?? Name;
 
 	// Variables
 	private static readonly Lock s_lock = new Lock();
