@@ -47,7 +47,7 @@ namespace ObjectText.Misc
                 || (node is ReferenceNode reference && !_reportedReferenceErrors.Add(reference))
                 || Silent) return;
 
-            OTFile? root = node.FileRoot;
+            OTFile? root = (ErrorReportingRedirect ?? node).FileRoot;
             // This method is readonly and FormatMessage takes ref, so a copy is passed.
             Context copy = this;
             message = FormatMessage(ref copy, node, message);
@@ -96,7 +96,7 @@ namespace ObjectText.Misc
             if (node is FieldNode field && !_reportedFieldErrors.Add(field))
                 return;
 
-            OTFile? root = node.FileRoot;
+            OTFile? root = (ErrorReportingRedirect ?? node).FileRoot;
             Context copy = this;
             message = FormatMessage(ref copy, node, message);
             if (root is null)

@@ -53,6 +53,9 @@ public class OTChildCollection : IEnumerable<INode>
             case InheritanceListNode inheritance: inheritance.Parse(ref ctx, tok, tok.Read(), end, out _); break;
         }
         INode[] added = [.. _nodes.Skip(before)];
+        // Entries read from text have no span in the file; they stand empty at the owner's end, so no position finds them.
+        foreach (Node node in added.Cast<Node>())
+            node.NameToken = node.TotalToken = new Token(TokenType.Empty, _owner.TotalToken.End, 0);
         _nodes.RemoveRange(before, added.Length);
         _nodes.InsertRange(Math.Clamp(index, 0, before), added);
         if (added.Length > 0)
