@@ -30,10 +30,21 @@ public static class Program
             .WithOutput(output)
             .OnInitialize((server, request, _) =>
             {
-                string root = (request.InitializationOptions as JToken)?["cosmoteerPath"]?.ToString()
-                    ?? throw new ArgumentException("The initialization option 'cosmoteerPath' (the game folder that holds Data/) is missing.");
-                LanguageServerStateProvider.Instance = new LanguageServerState(server, Path.GetFullPath(root));
+                string? root = (request.InitializationOptions as JToken)?["cosmoteerPath"]?.ToString();
+                LanguageServerStateProvider.Instance = new LanguageServerState(server, Path.GetFullPath(root ?? "."));
+                if (root is null)
+                    LanguageServerStateProvider.Instance.LogError("The initialization option 'cosmoteerPath' (the game folder that holds Data/) is missing; the working folder stands for it.");
                 LanguageServerStateProvider.Instance.ReadCosmoteerRules();
+                return Task.CompletedTask;
+            })
+            // A client that registers no handlers dynamically learns from the answer that the texts
+            // of .rules files come whole on open, change and close, and that references are answered.
+            .OnInitialized((_, request, response, _) =>
+            {
+                if (request.Capabilities?.TextDocument?.Synchronization.Value?.DynamicRegistration != true)
+                    response.Capabilities.TextDocumentSync = new(new TextDocumentSyncOptions { OpenClose = true, Change = TextDocumentSyncKind.Full });
+                if (request.Capabilities?.TextDocument?.References.Value?.DynamicRegistration != true)
+                    response.Capabilities.ReferencesProvider = true;
                 return Task.CompletedTask;
             })
             // The handlers take the state when they run, since it exists only after initialize.

@@ -34,4 +34,12 @@ public class MathTests
         Assert.Equal(0, Evaluate<int>(text, out Context ctx));
         Assert.Equal(message, Assert.Single(Assert.Single(ctx.Diagnostics).Value).Message);
     }
+
+    [Fact]
+    public void MissingReference_IsReportedOnTheReferenceAndTheField_Once()
+    {
+        Assert.Equal(0, Evaluate<int>("b = (&nope) * 2", out Context ctx));
+        Assert.Equal(["0:0 Reference '(&nope)' does not refer to a field node.", "0:5 Path 'nope' can not be resolved: 'nope' not found."],
+            ctx.Diagnostics.Values.SelectMany(d => d).Select(d => $"{d.Range.Start.Line}:{d.Range.Start.Character} {d.Message}").Order());
+    }
 }

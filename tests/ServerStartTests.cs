@@ -12,7 +12,8 @@ public class ServerStartTests
 
         var result = await client.Initialize(gameFolder);
 
-        Assert.NotNull(result?["capabilities"]);
+        Assert.Equal(1, (int)result!["capabilities"]!["textDocumentSync"]!["change"]!);
+        Assert.True((bool)result["capabilities"]!["referencesProvider"]!);
         Assert.Equal(gameFolder, LanguageServerStateProvider.Instance.CosmoteerRootFolder);
     }
 }

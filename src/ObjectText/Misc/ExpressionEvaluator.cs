@@ -127,7 +127,12 @@ internal static class ExpressionEvaluator
             // The path is the text between "&" and ")"; for "(&ab)" length is 3 and the path is
             // "ab".
             var path = resultBD.ToString(i + 2, length - 1);
-            if (node.Parent?.FindAtPath(ref ctx, path) is not FieldNode fieldNode)
+            // The lookup is silent: a bad path is reported once, on this field, below.
+            bool silent = ctx.Silent;
+            ctx.Silent = true;
+            INode? found = node.Parent?.FindAtPath(ref ctx, path);
+            ctx.Silent = silent;
+            if (found is not FieldNode fieldNode)
             {
                 ctx.AddError(node, "Reference '(&" + path + ")' does not refer to a field node.");
                 return null;
