@@ -23,6 +23,8 @@ public class LanguageServerState
     private readonly Dictionary<AbsolutePath, string> _openTexts = [];
     /// <summary>Files the last analysis published diagnostics for, so that they can be cleared.</summary>
     private HashSet<AbsolutePath> _published = [];
+    /// <summary>The diagnostics of the analysis under way, if any.</summary>
+    private Dictionary<AbsolutePath, List<Diagnostic>>? _diagnostics;
     /// <summary>Files that the mods' actions modified or referenced in the current analysis.</summary>
     private readonly HashSet<AbsolutePath> _modFiles = [];
 
@@ -50,14 +52,15 @@ public class LanguageServerState
     public void AddModifiedFile(AbsolutePath path, GroupNode action) => _modFiles.Add(path);
     public void AddModReferencedFiles(AbsolutePath path) => _modFiles.Add(path);
 
-    /// <summary>The file read at path; a file not read yet is read now (its errors are dropped).</summary>
+    /// <summary>The file read at path; a file not read yet is read now.</summary>
     public bool TryGetFile(AbsolutePath path, [NotNullWhen(true)] out OTFile? file)
     {
         if (OTFile.TryGetReading(path, out file) || _files.TryGetValue(path, out file))
             return true;
         if (!_openTexts.ContainsKey(path) && !File.Exists(path))
             return false;
-        var ctx = new Context(0);
+        // During an analysis the file's own errors go with the others of that analysis.
+        var ctx = new Context(0) { Diagnostics = _diagnostics ?? [] };
         file = new OTFile(ref ctx, path, null);
         _files[path] = file;
         return true;
@@ -100,6 +103,7 @@ public class LanguageServerState
     public void ReadAndPublish(AbsolutePath path)
     {
         var ctx = new Context(0);
+        _diagnostics = ctx.Diagnostics;
         _files.Clear();
         _modFiles.Clear();
         foreach (AbsolutePath open in _openTexts.Keys.Append(path).Distinct().ToArray())
@@ -128,6 +132,7 @@ public class LanguageServerState
                 Diagnostics = ctx.Diagnostics.TryGetValue(file, out List<Diagnostic>? diagnostics) ? diagnostics : []
             });
         _published = published;
+        _diagnostics = null;
     }
 
     public void LogInfo(string message) => _server.Window.LogInfo(message);

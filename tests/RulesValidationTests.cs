@@ -17,7 +17,8 @@ public class RulesValidationTests
     {
         string game = Directory.CreateTempSubdirectory().FullName, data = Path.Combine(game, "Data");
         Directory.CreateDirectory(data);
-        File.WriteAllText(Path.Combine(data, "cosmoteer.rules"), "PostShaders [ &<post.rules>/Shader ]");
+        File.WriteAllText(Path.Combine(data, "cosmoteer.rules"), "PostShaders [ &<post.rules>/Shader, &<bad.rules>/Shader ]");
+        File.WriteAllText(Path.Combine(data, "bad.rules"), "Shader { NameKey = b }\n}");
         string post = Path.Combine(data, "post.rules"), uri = new Uri(post).AbsoluteUri;
         File.WriteAllText(post, "Shader\n{\n\tMaterial = 5\n}");
         await using var client = new LspClient();
@@ -30,6 +31,8 @@ public class RulesValidationTests
         Assert.Equal(["0:0-0:6 'Shader' is missing required node 'NameKey'", "2:1-2:9 Unable to deserialize a Material from Non-GroupNode 'GroupedFieldNode'."],
             errors.Select(d => $"{d!["range"]!["start"]!["line"]}:{d["range"]!["start"]!["character"]}-{d["range"]!["end"]!["line"]}:{d["range"]!["end"]!["character"]} {((string)d["message"]!).Split('\n')[0]}").Order());
 
+        JsonNode syntax = await client.WaitFor("textDocument/publishDiagnostics", p => ((string)p["uri"]!).EndsWith("bad.rules"));
+        Assert.Equal("Unexpected '}'.", (string)Assert.Single(syntax["diagnostics"]!.AsArray())!["message"]!);
         client.Clear();
         await client.Notify("textDocument/didChange", new JsonObject
         {
