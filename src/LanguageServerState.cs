@@ -106,7 +106,7 @@ public class LanguageServerState
         _diagnostics = ctx.Diagnostics;
         _files.Clear();
         _modFiles.Clear();
-        foreach (AbsolutePath open in _openTexts.Keys.Append(path).Distinct().ToArray())
+        foreach (AbsolutePath open in _openTexts.Keys.Append(path).Distinct().Where(p => _openTexts.ContainsKey(p) || File.Exists(p)).ToArray())
             ReadFile(ref ctx, open);
         CosmoteerRules = null;
         if (_files.TryGetValue(CosmoteerRulesPath, out OTFile? rules) || File.Exists(CosmoteerRulesPath))

@@ -51,14 +51,14 @@ public static class Program
             .OnDidOpenTextDocument(p => Opened(p.TextDocument.Uri, p.TextDocument.Text), (_, _) => new() { DocumentSelector = Rules })
             .OnDidChangeTextDocument(p => Opened(p.TextDocument.Uri, p.ContentChanges.Last().Text),
                 (_, _) => new() { DocumentSelector = Rules, SyncKind = TextDocumentSyncKind.Full })
-            .OnDidCloseTextDocument(p => LanguageServerStateProvider.Instance.SetOpenText(new AbsolutePath(p.TextDocument.Uri.GetFileSystemPath()), null),
-                (_, _) => new() { DocumentSelector = Rules })
+            .OnDidCloseTextDocument(p => Opened(p.TextDocument.Uri, null), (_, _) => new() { DocumentSelector = Rules })
             .OnReferences((p, ct) => new ReferencesHandler(LanguageServerStateProvider.Instance).Handle(p, ct),
                 (capability, client) => new ReferencesHandler(LanguageServerStateProvider.Instance).GetRegistrationOptions(capability, client)));
 
     private static readonly TextDocumentSelector Rules = TextDocumentSelector.ForPattern("**/*.rules");
 
-    private static void Opened(DocumentUri uri, string text)
+    /// <summary>Takes the editor's text of a file (null on close: the file on disk) and analyses anew.</summary>
+    private static void Opened(DocumentUri uri, string? text)
     {
         var path = new AbsolutePath(uri.GetFileSystemPath());
         LanguageServerStateProvider.Instance.SetOpenText(path, text);

@@ -101,4 +101,36 @@ public class ModTests
         Assert.Equal(modUri, (string)location["uri"]!);
         Assert.Equal(4, (int)location["range"]!["start"]!["line"]!);
     }
+
+    [Fact]
+    public async Task References_OnAReplacedGameNode_ListTheReplaceField()
+    {
+        var (client, modUri, rulesUri) = await Start("Base { }\nG : &Base { X = 1 }");
+        await using var _ = client;
+        await Publish(client, modUri, 1, $"Action = Replace; Replace = \"{Rules}/G\"; With {{ X = 2 }}");
+
+        JsonNode? result = await client.Request("textDocument/references", new JsonObject
+        {
+            ["textDocument"] = new JsonObject { ["uri"] = rulesUri },
+            ["position"] = new JsonObject { ["line"] = 1, ["character"] = 0 },
+            ["context"] = new JsonObject { ["includeDeclaration"] = false },
+        });
+
+        Assert.Contains(result!.AsArray(), l => (string)l!["uri"]! == modUri && (int)l["range"]!["start"]!["line"]! == 4);
+    }
+
+    [Fact]
+    public async Task Close_OfAModThatRemovedANode_BringsTheNodesErrorBack()
+    {
+        var (client, modUri, _) = await Start("Resources [ 5 ]");
+        await using var _ = client;
+        var open = await Publish(client, modUri, 1, $"Action = Remove; Remove = \"{Rules}/Resources/0\"");
+
+        client.Clear();
+        await client.Notify("textDocument/didClose", new JsonObject { ["textDocument"] = new JsonObject { ["uri"] = modUri } });
+        JsonNode closed = await client.WaitFor("textDocument/publishDiagnostics", p => ((string)p["uri"]!).EndsWith("/cosmoteer.rules"));
+
+        Assert.DoesNotContain(open["cosmoteer.rules"], m => m.Contains("Unable to deserialize a Resource"));
+        Assert.Contains(closed["diagnostics"]!.AsArray(), d => ((string)d!["message"]!).Contains("Unable to deserialize a Resource"));
+    }
 }

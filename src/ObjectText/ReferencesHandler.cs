@@ -29,13 +29,14 @@ namespace ObjectText
 			if (node == null)
 				return null;
 			// A reference is followed to its final target so every use of the same definition is
-			// listed; if no target is found, the node itself is used.
+			// listed; if no target is found, the node itself is used. What references the node
+			// itself (a mod action's path to a node it swapped for a reference) is listed too.
 			INode rootNode = node is ReferenceNode refNode ? refNode.FindFinalTarget(ref context) ?? node : node;
 			List<Location> locations = [];
 			// A node not attached to a file yields no result rather than an empty list.
 			if (rootNode.FileRoot == null)
 				return null;
-			foreach (ReferenceNode referenceNode in rootNode.ReferencedByNodes)
+			foreach (ReferenceNode referenceNode in rootNode.ReferencedByNodes.Union(node.ReferencedByNodes))
 			{
 				// Cancellation returns the locations gathered so far instead of throwing.
 				if (cancellationToken.IsCancellationRequested)

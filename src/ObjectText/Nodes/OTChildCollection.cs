@@ -68,7 +68,15 @@ public class OTChildCollection : IEnumerable<INode>
         int index = _nodes.IndexOf(oldNode);
         if (index < 0 || !Remove(ref ctx, oldNode))
             return [];
-        return Insert(ref ctx, index, text);
+        INode[] added = Insert(ref ctx, index, text);
+        // The node swapped in takes the old node's place in the file and the references to it.
+        if (added.FirstOrDefault() is Node swapped)
+        {
+            (swapped.NameToken, swapped.TotalToken) = (oldNode.NameToken, oldNode.TotalToken);
+            foreach (ReferenceNode reference in oldNode.ReferencedByNodes)
+                swapped.AddReferencedBy(reference);
+        }
+        return added;
     }
 
     public bool Remove(ref Context ctx, INode node)
