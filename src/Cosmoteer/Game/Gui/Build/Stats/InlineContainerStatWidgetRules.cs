@@ -7,17 +7,17 @@ namespace ObjectText.Analyzer.Cosmoteer.Game.Gui.Build.Stats;
 /// </summary>
 internal sealed class InlineContainerStatWidgetRules : IShipStatWidgetRules.Leaf
 {
-    private static readonly ReadOnlyDictionary<string, Validatable> _required = new(new Dictionary<string, Validatable>
+    private static readonly Lazy<ReadOnlyDictionary<string, Validatable>> _required = new(() => new(new Dictionary<string, Validatable>
     {
         ["StatWidgets"] = BasicType.Array(IShipStatWidgetRules.Instance)
-    });
+    }));
 
     private static readonly ReadOnlyDictionary<string, Validatable> _optionalNullable = new(new Dictionary<string, Validatable>
     {
         ["Padding"] = BasicType.Float
     });
 
-    protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
+    protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required.Value;
     protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => _optionalNullable;
     /// <summary>
     /// Matches this class's key in the IShipStatWidget type table.
