@@ -32,7 +32,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career {
 			("Missions", MissionsGuiRules.Instance),
 			("DangerLevelColors", BasicType.Array(DangerLevelColorRules.Instance)),
 			("TierValueMaximums", BasicType.Array(BasicType.Int)),
-			("TierValueCombineOverhead", BasicType.Int));
+			("TierValueCombineOverhead", BasicType.Array(BasicType.Int)));
 
 		protected override ReadOnlyDictionary<string, Validatable> RequiredNodes { get => _required; }
 		public override string Name { get => "CareerModeGui"; }
