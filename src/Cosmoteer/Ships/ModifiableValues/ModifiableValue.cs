@@ -54,9 +54,9 @@ internal abstract class ModifiableValue : NullableValidatable
 			case GroupNode n:
 				ValidateAllNodes(
 					new ParentNode.ChildWithContext<ParentNode>(n, childInfo.Context), ref ctx);
-				// The flat Buff, Status and EffectScale fields are only checked when a Modifiers
-				// node is present; without one, they are skipped here.
-				if (!n.TryGetNode(ref ctx, "Modifiers", childInfo.Context, out _))
+				// The flat Buff, Status and EffectScale fields are only checked when no Modifiers
+				// node is present; with one, they are skipped here.
+				if (n.TryGetNode(ref ctx, "Modifiers", childInfo.Context, out _))
 					return;
 				// The mode and min/max fields are checked only when their BuffType is present, so
 				// a BuffMode given without a BuffType is never validated here.
