@@ -10,10 +10,10 @@ internal class NamedValueModifier : ValueModifier.Leaf
 	public static readonly NamedValueModifier Instance = new();
 
 	/// <summary>
-	/// This field hides Leaf.BaseRequired, so members in this class that write BaseRequired get the
+	/// This field hides Leaf.BaseRequired, so this class and its subclasses, writing BaseRequired, get the
 	/// table that includes ValueID.
 	/// </summary>
-	private static readonly ReadOnlyDictionary<string, Validatable?> BaseRequired = new(
+	protected static readonly new ReadOnlyDictionary<string, Validatable?> BaseRequired = new(
 		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseRequired)
 		{
 			{ "ValueID", ID<float>.Instance }

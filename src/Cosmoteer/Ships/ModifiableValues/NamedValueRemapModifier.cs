@@ -5,11 +5,11 @@ internal sealed class NamedValueRemapModifier : NamedValueModifier
 {
 	public static readonly NamedValueRemapModifier Instance = new();
 	/// <summary>
-	/// This table is built from Leaf.BaseRequired rather than the hiding table, so ValueID is not
+	/// This table is built from the hiding BaseRequired table, so ValueID is
 	/// among the required fields for NamedValueRemap.
 	/// </summary>
 	private static readonly ReadOnlyDictionary<string, Validatable?> _required = new(
-		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseRequired)
+		new Dictionary<string, Validatable?>(BaseRequired)
 		{
 			{ "RemapFrom", Range.Instance(BasicType.Float) },
 			{ "RemapTo", Range.Instance(BasicType.Float) }
