@@ -42,6 +42,8 @@ internal sealed class ShipFtlEffectRules : GroupValidatable
 
     public override string Name => "ShipFtlEffectRules";
 
+    protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
+
     public static readonly ShipFtlEffectRules Instance = new();
     public ShipFtlEffectRules() { }
 }
