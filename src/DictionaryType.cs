@@ -68,8 +68,8 @@ sealed class DictionaryType(Validatable Key, Validatable Value, string KeyName, 
 					// In group form the child's own name acts as the key, so a string key needs no
 					// check; other key types validate the whole child node.
 					if (Key.GetType() != typeof(StringType))
-						Key.ValidateNode(new(listedNode, listenderContext ?? childInfo.Context), ref ctx);
-					Value.ValidateNode(new(listedNode, listenderContext ?? childInfo.Context), ref ctx);
+						Key.ValidateNode(new(listedNode, listenderContext ?? childItem.Context), ref ctx);
+					Value.ValidateNode(new(listedNode, listenderContext ?? childItem.Context), ref ctx);
 				}
 				break;
 			default:
