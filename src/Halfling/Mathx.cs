@@ -156,7 +156,8 @@ namespace ObjectText.Analyzer.Halfling
             }
             else if (ey == 0x41000000)
             {  /* y is  8.0 */
-                return (value * value * (value * value));
+                float x4 = value * value * (value * value);
+                return (x4 * x4);
             }
 
             ax = Abs(value);
