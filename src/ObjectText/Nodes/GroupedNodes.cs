@@ -38,9 +38,11 @@ public class GroupedGroupNode : GroupNodeEx, IGroupedNodeEx
         {
             insignificant1 = Token.Empty;
         }
-        // Spans from the name to the end of the last token read, even when that token is handed
-        // back. For example, a name starting at 10 and a token ending at 25 gives length 15.
-        TotalToken = new Token(TokenType.Empty, name.Start, token.End - name.Start);
+        // Spans from the name to the end of the terminator when one is kept, otherwise to the start
+        // of the first token handed back. For example, a name starting at 10 and an end at 25 gives length 15.
+        int spanEnd = (token.Type == TokenType.Semicolon || token.Type == TokenType.Comma) ? token.End
+            : (insignificant1.Type != TokenType.Empty ? insignificant1.Start : token.Start);
+        TotalToken = new Token(TokenType.Empty, name.Start, spanEnd - name.Start);
 
         if (token.Type == TokenType.Semicolon || token.Type == TokenType.Comma)
         {
@@ -133,9 +135,11 @@ public class GroupedListNode : ListNodeEx, IGroupedNodeEx
         {
             insignificant1 = Token.Empty;
         }
-        // Measured from the name to the end of the last token read, whether or not that token is
-        // kept.
-        TotalToken = new Token(TokenType.Empty, name.Start, token.End - name.Start);
+        // Measured from the name to the end of the terminator when one is kept, otherwise to the
+        // start of the first token handed back.
+        int spanEnd = (token.Type == TokenType.Semicolon || token.Type == TokenType.Comma) ? token.End
+            : (insignificant1.Type != TokenType.Empty ? insignificant1.Start : token.Start);
+        TotalToken = new Token(TokenType.Empty, name.Start, spanEnd - name.Start);
 
         if (token.Type == TokenType.Semicolon || token.Type == TokenType.Comma)
         {
