@@ -78,7 +78,7 @@ namespace ObjectText.Nodes
                     sb.Append(groupedNode.Name);
                     // Named groups and lists print the name without " = " and put the bracket on
                     // the next line, e.g. "Name", then "{".
-                    if (node is not ParentNode)
+                    if (node is not ParentNode and not VoidNode)
                         sb.Append(" = ");
                 }
                 switch (node)
@@ -103,6 +103,11 @@ namespace ObjectText.Nodes
                         sb.Append(grp.GetText(indentation + 1));
                         sb.Append(indent + "}");
                         AppendTerminator(sb, grp);
+                        break;
+                    case VoidNode voidNode:
+                        // "Name;" in a group, "?" in a list.
+                        sb.Append(node is IGroupedNode ? ";" : "?");
+                        AppendTerminator(sb, voidNode);
                         break;
                 }
             }
