@@ -29,7 +29,10 @@ public class ListedGroupNode : GroupNodeEx, IListedNodeEx
         {
             insignificant1 = Token.Empty;
         }
-        TotalToken = new Token(TokenType.Empty, beginBrace.Start, token.End - beginBrace.Start);
+        // Ends with the terminator when one is kept, otherwise before the first token handed back.
+        int spanEnd = (token.Type == TokenType.Comma || token.Type == TokenType.Semicolon) ? token.End
+            : (insignificant1.Type != TokenType.Empty ? insignificant1.Start : token.Start);
+        TotalToken = new Token(TokenType.Empty, beginBrace.Start, spanEnd - beginBrace.Start);
 
         // List entries accept either a comma or a semicolon as terminator.
         if (token.Type == TokenType.Comma || token.Type == TokenType.Semicolon)
@@ -113,7 +116,10 @@ public class ListedListNode : ListNodeEx, IListedNodeEx
         {
             insignificant1 = Token.Empty;
         }
-        TotalToken = new Token(TokenType.Empty, beginBracket.Start, token.End - beginBracket.Start);
+        // Ends with the terminator when one is kept, otherwise before the first token handed back.
+        int spanEnd = (token.Type == TokenType.Comma || token.Type == TokenType.Semicolon) ? token.End
+            : (insignificant1.Type != TokenType.Empty ? insignificant1.Start : token.Start);
+        TotalToken = new Token(TokenType.Empty, beginBracket.Start, spanEnd - beginBracket.Start);
 
         if (token.Type == TokenType.Comma || token.Type == TokenType.Semicolon)
         {
