@@ -86,8 +86,11 @@ public class ReferenceTests
         Assert.Null(file.FindAtPath(ref ctx, "A/X"));
     }
 
-    [Fact]
-    public async Task Server_FindsReferencesFromTwoFiles()
+    // The second row puts the target after a group without a terminator on its line.
+    [Theory]
+    [InlineData("Thing = 1", 2)]
+    [InlineData("Other { } Thing = 1", 12)]
+    public async Task Server_FindsReferencesFromTwoFiles(string text, int character)
     {
         string folder = Directory.CreateTempSubdirectory().FullName;
         await using var client = new LspClient();
@@ -104,13 +107,13 @@ public class ReferenceTests
         }
         Open("y.rules", "A = &<x.rules>/Thing");
         Open("z.rules", "Z\n{\n\tB = &<x.rules>/Thing\n}");
-        string x = Open("x.rules", "Thing = 1");
+        string x = Open("x.rules", text);
         await client.WaitFor("textDocument/publishDiagnostics", p => ((string)p["uri"]!).EndsWith("x.rules"));
 
         JsonNode? result = await client.Request("textDocument/references", new JsonObject
         {
             ["textDocument"] = new JsonObject { ["uri"] = x },
-            ["position"] = new JsonObject { ["line"] = 0, ["character"] = 2 },
+            ["position"] = new JsonObject { ["line"] = 0, ["character"] = character },
             ["context"] = new JsonObject { ["includeDeclaration"] = false },
         });
 

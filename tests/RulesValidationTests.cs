@@ -2,8 +2,10 @@ using System.Text.Json.Nodes;
 using ObjectText;
 using ObjectText.Analyzer;
 using ObjectText.Analyzer.Cosmoteer.Data;
+using ObjectText.Analyzer.Cosmoteer.Game.Gui.Build.Stats;
 using ObjectText.Analyzer.Cosmoteer.Generators.Names;
 using ObjectText.Analyzer.Cosmoteer.Resources;
+using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
 using ObjectText.Misc;
 using ObjectText.Nodes;
@@ -51,6 +53,9 @@ public class RulesValidationTests
     [InlineData("Array", "V [ 1,\n  [2], 3 ]", "1:2 Unable to deserialize an Int from Non-FieldNode 'ListedListNode'.")]
     [InlineData("Dictionary", "V\n{\n  a = 1\n  b { }\n}", "3:2 Unable to deserialize an Int from Non-FieldNode 'GroupedGroupNode'.")]
     [InlineData("Buckets", "V { LowerBuckets [ a, b, a ] }", "0:25 Effect bucket a is already defined.")]
+    [InlineData("Widget", "V { Type = InlineContainer; StatWidgets [ { Type = Nope } ] }", "0:42 Unknown IShipStatWidget type 'Nope'.")]
+    [InlineData("Modifiable", "V { BaseValue = 1; BuffType = b; BuffMode = Wrong }", "0:33 'Wrong' is not a known value for BuffMode. Expected one of: Replace, Add, Subtract, Multiply, Divide, Lerp, ReverseLerp.")]
+    [InlineData("Modifier", "V { Type = NamedValueRemap; ModificationMode = Add; RemapFrom = [0, 1]; RemapTo = [0, 1] }", "0:0 'V' is missing required node 'ValueID'")]
     public void Validator_ReportsTheBadNode(string kind, string text, string? expected)
     {
         Validatable validatable = kind switch
@@ -60,6 +65,9 @@ public class RulesValidationTests
             "Enum" => GameEnums.ArcType,
             "Array" => BasicType.Array(BasicType.Int),
             "Buckets" => MediaEffectBucketsRules.Instance,
+            "Widget" => IShipStatWidgetRules.Instance,
+            "Modifiable" => ModifiableFloat.Instance,
+            "Modifier" => ValueModifier.Instance,
             _ => BasicType.Dictionary(BasicType.String, BasicType.Int),
         };
         string folder = Directory.CreateTempSubdirectory().FullName;
