@@ -20,12 +20,12 @@ sealed class DictionaryType(Validatable Key, Validatable Value, string KeyName, 
 				foreach (var childItem in listedNodes)
 				{
 					INode? listedNode;
-					InheritanceContext? listenderContext = null;
+					InheritanceContext? targetContext = null;
 					// References are followed to their final target, and the context found there
 					// is used to look up the key and value fields.
 					if (childItem.Child is ReferenceNode rn)
 					{
-						listedNode = rn.FindFinalTarget(ref ctx, childItem.Context, out listenderContext);
+						listedNode = rn.FindFinalTarget(ref ctx, childItem.Context, out targetContext);
 					}
 					else
 					{
@@ -39,11 +39,11 @@ sealed class DictionaryType(Validatable Key, Validatable Value, string KeyName, 
 						ctx.AddError(listedNode, $"Each dictionary entry must be a group with '{KeyName}' and '{ValueName}'.");
 						continue;
 					}
-					if (childGroup.TryGetNode(ref ctx, KeyName, listenderContext ?? childItem.Context, out var keyUntypedNode))
+					if (childGroup.TryGetNode(ref ctx, KeyName, targetContext ?? childItem.Context, out var keyUntypedNode))
 						Key.ValidateNode(keyUntypedNode, ref ctx);
 					else
 						ctx.AddError(childGroup, $"Dictionary entry is missing required field '{KeyName}'.");
-					if (childGroup.TryGetNode(ref ctx, ValueName, listenderContext ?? childItem.Context, out var valueUntypedNode))
+					if (childGroup.TryGetNode(ref ctx, ValueName, targetContext ?? childItem.Context, out var valueUntypedNode))
 						Value.ValidateNode(valueUntypedNode, ref ctx);
 					else
 						ctx.AddError(childGroup, $"Dictionary entry is missing required field '{ValueName}'.");
@@ -54,10 +54,10 @@ sealed class DictionaryType(Validatable Key, Validatable Value, string KeyName, 
 				foreach (var childItem in groupedNodes)
 				{
 					INode? listedNode;
-					InheritanceContext? listenderContext = null;
+					InheritanceContext? targetContext = null;
 					if (childItem.Child is ReferenceNode rn)
 					{
-						listedNode = rn.FindFinalTarget(ref ctx, childItem.Context, out listenderContext);
+						listedNode = rn.FindFinalTarget(ref ctx, childItem.Context, out targetContext);
 					}
 					else
 					{
@@ -68,8 +68,8 @@ sealed class DictionaryType(Validatable Key, Validatable Value, string KeyName, 
 					// In group form the child's own name acts as the key, so a string key needs no
 					// check; other key types validate the whole child node.
 					if (Key.GetType() != typeof(StringType))
-						Key.ValidateNode(new(listedNode, listenderContext ?? childItem.Context), ref ctx);
-					Value.ValidateNode(new(listedNode, listenderContext ?? childItem.Context), ref ctx);
+						Key.ValidateNode(new(listedNode, targetContext ?? childItem.Context), ref ctx);
+					Value.ValidateNode(new(listedNode, targetContext ?? childItem.Context), ref ctx);
 				}
 				break;
 			default:
