@@ -149,7 +149,7 @@ namespace ObjectText.Misc
             {
                 List<string> stackList = new(ReferenceStack.Count);
                 foreach ((ReferenceNode? reference, Validatable? validatable) in ReferenceStack)
-                    stackList.Add((string)$"  via &{reference.Target} as '{validatable.Name}' in {reference.GetPathWithFile(ref ctx)}");
+                    stackList.Add($"  via &{reference.Target} as '{validatable.Name}' in {reference.GetPathWithFile(ref ctx)}");
                 message += '\n' + string.Join(separator: '\n', stackList);
             }
             return message;
