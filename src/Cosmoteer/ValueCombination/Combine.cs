@@ -39,7 +39,7 @@ sealed class ValueCombinerRules : Validatable
                     {
                         // The first message is chosen when Type is absent, the second when Type
                         // exists but is not a field.
-                        ctx.AddError(childInfo.Child, $"{(typeNode.Child == null ? $"{groupNode.TryGetName(ref ctx)} is missing required field 'Type'." : $"Unable to deserialize type of {Name} from Non-FieldNode '{childInfo.Child.GetType().Name}'.")}");
+                        ctx.AddError(childInfo.Child, typeNode.Child == null ? $"{groupNode.TryGetName(ref ctx)} is missing required field 'Type'." : $"Unable to deserialize type of {Name} from Non-FieldNode '{childInfo.Child.GetType().Name}'.");
                     }
                     else
                     {

@@ -53,7 +53,7 @@ namespace ObjectText.Misc
         }
 
         public static AbsolutePath operator /(AbsolutePath path1, string path2)
-                    => new((string)(FilePath)path1, path2);
+                    => new((string)path1, path2);
 
         public static AbsolutePath operator /(AbsolutePath path1, FilePath path2)
                 => new(path1, path2);

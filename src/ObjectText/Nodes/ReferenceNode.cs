@@ -86,7 +86,7 @@ public abstract class ReferenceNode : Node
                 ctx.AddError(this, $"'&{Target}' has no node to be looked up from.");
                 return null;
             }
-            INode? target = ((Node)MapInheritor(root, currentContext)).FindAtPath(ref ctx, Target, currentContext!, out InheritanceContext found, true, this);
+            INode? target = MapInheritor(root, currentContext).FindAtPath(ref ctx, Target, currentContext!, out InheritanceContext found, true, this);
             if (target is null)
                 return null;
             InheritanceContext? output = found;

@@ -35,9 +35,9 @@ internal sealed class SpawnedObjectSearch : Validatable
 
     public override string Name => "SpawnedObjectSearch";
 
-    protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required!;
+    protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
 
-    protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional!;
+    protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
 
     /// <summary>
     /// Only field and group nodes are accepted here; any other node type is reported as an error

@@ -81,7 +81,7 @@ internal sealed class FlexRange : Validatable
 		{
 			ctx.AddError(
 				group,
-				$"{Name} is missing required field '{(ReadOnlySpan<char>)"FromValue"}'."
+				$"{Name} is missing required field 'FromValue'."
 			);
 
 			return;
@@ -91,7 +91,7 @@ internal sealed class FlexRange : Validatable
 		{
 			ctx.AddError(
 				group,
-				$"{Name} is missing required field '{(ReadOnlySpan<char>)"ToValue"}'."
+				$"{Name} is missing required field 'ToValue'."
 			);
 
 			return;

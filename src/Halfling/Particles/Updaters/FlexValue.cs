@@ -75,7 +75,7 @@ internal sealed class FlexValue : Validatable
 		{
 			ctx.AddError(
 				group,
-				$"{Name} is missing required field '{(ReadOnlySpan<char>)"Value"}'."
+				$"{Name} is missing required field 'Value'."
 			);
 
 			return;
