@@ -8,9 +8,9 @@ internal sealed class CharFilter : Validatable
 	
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Misc.Context ctx)
 	{
-		// Rebuilds the child-with-context from the same child and context, so the check is exactly
-		// the single-character rule of BasicType.Char; any error is reported through ctx.
-		BasicType.Char.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		// The check is exactly the single-character rule of BasicType.Char; any error is reported
+		// through ctx.
+		BasicType.Char.ValidateNode(childInfo, ref ctx);
 	}
 
 	/// <summary>

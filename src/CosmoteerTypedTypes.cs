@@ -9,7 +9,7 @@ sealed class KeyString : Validatable
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{
 		// A key string is checked only as an ordinary string.
-		BasicType.String.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		BasicType.String.ValidateNode(childInfo, ref ctx);
 	}
 }
 /// <summary>
@@ -30,7 +30,7 @@ sealed class CompiledCode : Validatable
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{
 		// Only the string form is checked; the code itself is not parsed.
-		BasicType.String.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		BasicType.String.ValidateNode(childInfo, ref ctx);
 	}
 }
 /// <summary>
@@ -67,7 +67,7 @@ sealed class CustomShapeFunc : Validatable
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{
 		// Only a boolean is accepted here.
-		BasicType.Bool.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		BasicType.Bool.ValidateNode(childInfo, ref ctx);
 	}
 }
 sealed class DragAndDropCondition : Validatable
@@ -77,7 +77,7 @@ sealed class DragAndDropCondition : Validatable
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{
 		// Only a boolean is accepted here.
-		BasicType.Bool.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		BasicType.Bool.ValidateNode(childInfo, ref ctx);
 	}
 }
 /// <summary>
@@ -130,6 +130,6 @@ sealed class CharacterMask : Validatable
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{
 		// The mask is checked as a single character.
-		BasicType.Char.ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+		BasicType.Char.ValidateNode(childInfo, ref ctx);
 	}
 }

@@ -47,7 +47,7 @@ sealed class ValueCombinerRules : Validatable
                         {
                             // The whole group is passed on, so the leaf validator sees Type along
                             // with its own keys.
-                            validator.ValidateNode(new ParentNode.ChildWithContext<INode>(groupNode, childInfo.Context), ref ctx);
+                            validator.ValidateNode(childInfo, ref ctx);
                         }
                         else
                         {

@@ -136,16 +136,14 @@ internal sealed class ShipSpawner : SimObjectSpawner
             // ID.
             if (childInfo.Child is FieldNode fieldNode)
             {
-                var fieldNodeWrapped = new ChildWithContext<INode>(fieldNode, childInfo.Context);
-                ID<BuiltinShipRules>.Instance.ValidateNode(fieldNodeWrapped, ref ctx);
+                ID<BuiltinShipRules>.Instance.ValidateNode(childInfo, ref ctx);
                 return;
             }
 
             // Any other ParentNode is checked against the required and optional tables above.
             if (childInfo.Child is ParentNode parentNode)
             {
-                var parentNodeWrapped = new ChildWithContext<ParentNode>(parentNode, childInfo.Context);
-                ValidateAllNodes(parentNodeWrapped, ref ctx);
+                ValidateAllNodes(new(parentNode, childInfo.Context), ref ctx);
                 return;
             }
 

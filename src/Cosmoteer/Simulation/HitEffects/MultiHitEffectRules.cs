@@ -18,7 +18,7 @@ internal sealed class MultiHitEffectRules : Validatable
 		// HitEffectRules.
 		if (childInfo.Child is ListNode)
 		{
-			BasicType.Array(HitEffectRules.Instance).ValidateNode(new ParentNode.ChildWithContext<INode>(childInfo.Child, childInfo.Context), ref ctx);
+			BasicType.Array(HitEffectRules.Instance).ValidateNode(childInfo, ref ctx);
 			return;
 		}
 		// Any other node kind gets one error that names its node class.
