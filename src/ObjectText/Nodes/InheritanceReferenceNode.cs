@@ -16,22 +16,22 @@ public class InheritanceReferenceNode : ReferenceNode
         Parent = parent;
 
         NameToken = init;
-        Parse(ref ctx, tok, init, parentStop, out Token i1, out Token t);
-        TotalToken = new Token(TokenType.Empty, init.Start, t.End - init.Start);
+        Parse(ref ctx, tok, init, parentStop, out Token insignificant, out Token terminator);
+        TotalToken = new Token(TokenType.Empty, init.Start, terminator.End - init.Start);
 
         // This decides who owns the trailing tokens. If the parent's stop token ended the
         // reference, both tokens go back to the parent. At EOF or a newline, only that token goes
         // back. Otherwise the node keeps its separator.
-        if (parentStop(t.Type))
+        if (parentStop(terminator.Type))
         {
-            out1 = i1;
-            out2 = t;
+            out1 = insignificant;
+            out2 = terminator;
             _insignificant1 = Token.Empty;
             _terminator = Token.Empty;
         }
-        else if (t.Type == TokenType.EOF || t.Type == TokenType.Newline)
+        else if (terminator.Type == TokenType.EOF || terminator.Type == TokenType.Newline)
         {
-            out1 = t;
+            out1 = terminator;
             out2 = null;
             _insignificant1 = Token.Empty;
             _terminator = Token.Empty;
@@ -40,8 +40,8 @@ public class InheritanceReferenceNode : ReferenceNode
         {
             out1 = null;
             out2 = null;
-            _insignificant1 = i1;
-            _terminator = t;
+            _insignificant1 = insignificant;
+            _terminator = terminator;
         }
     }
 

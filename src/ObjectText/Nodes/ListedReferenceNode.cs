@@ -16,10 +16,10 @@ public class ListedReferenceNode : ReferenceNode, IListedNodeEx
 
         NameToken = ampersand;
 
-        Token tokenInsignificant1 = tok.Read();
+        Token next = tok.Read();
         // At most one insignificant token after the ampersand is skipped before the reference
         // itself is parsed.
-        Parse(ref ctx, tok, tokenInsignificant1.IsInsignificant() ? tok.Read() : tokenInsignificant1, parentStop, out Token tokenInsignificant2, out Token terminator);
+        Parse(ref ctx, tok, next.IsInsignificant() ? tok.Read() : next, parentStop, out Token tokenInsignificant2, out Token terminator);
         TotalToken = new Token(TokenType.Empty, ampersand.Start, terminator.End - ampersand.Start);
         // Registered only when a file root exists. Without one, the reference is not tracked as
         // unresolved.

@@ -19,12 +19,12 @@ public class ListedVoidNode : VoidNode, IListedNodeEx
         Token tokenInsignificant;
         Token terminator;
 
-        Token tokenInsignificant1 = tok.Read();
+        Token next = tok.Read();
         // After the question mark comes either an insignificant token and then the terminator, or
         // the terminator directly.
-        if (tokenInsignificant1.IsInsignificant())
+        if (next.IsInsignificant())
         {
-            tokenInsignificant = tokenInsignificant1;
+            tokenInsignificant = next;
 
             terminator = tok.Read();
             // Accepted terminators are a semicolon, comma, EOF, newline or the parent's stop
@@ -43,7 +43,7 @@ public class ListedVoidNode : VoidNode, IListedNodeEx
             // With no insignificant token, the token right after the question mark becomes the
             // terminator unchecked.
             tokenInsignificant = Token.Empty;
-            terminator = tokenInsignificant1;
+            terminator = next;
         }
         TotalToken = new Token(TokenType.Empty, questionMark.Start, terminator.End - questionMark.Start);
 
