@@ -119,11 +119,11 @@ internal static class ExpressionEvaluator
             // A '(' counts only when '&' follows it; a '(' in the last position is skipped so the
             // look-ahead stays in range.
             if (resultBD[i] != '(' || i >= resultBD.Length - 1 || resultBD[i + 1] != '&') continue;
-            var start = i + 1;
-            // Scans forward to the next ')'; if there is none, start ends at the buffer length.
-            for (; start < resultBD.Length && resultBD[start] != ')'; start++)
+            var end = i + 1;
+            // Scans forward to the next ')'; if there is none, end stops at the buffer length.
+            for (; end < resultBD.Length && resultBD[end] != ')'; end++)
                 ;
-            var length = start - i - 1;
+            var length = end - i - 1;
             // The path is the text between "&" and ")"; for "(&ab)" length is 3 and the path is
             // "ab".
             var path = resultBD.ToString(i + 2, length - 1);
@@ -139,17 +139,17 @@ internal static class ExpressionEvaluator
             }
             // Referenced fields are evaluated recursively as doubles, so a reference can point to
             // another expression.
-            if (Evaluate<double>(ref ctx, fieldNode) is var evalNode && (double.IsNaN(evalNode) || double.IsInfinity(evalNode)))
+            if (Evaluate<double>(ref ctx, fieldNode) is var value && (double.IsNaN(value) || double.IsInfinity(value)))
             {
                 ctx.AddError(node, "Reference '(&" + path + ")' resolved to an invalid numeric value.");
                 return null;
             }
-            string astr = evalNode.ToString("R", CultureInfo.InvariantCulture);
+            string valueText = value.ToString("R", CultureInfo.InvariantCulture);
             resultBD.Remove(i + 1, length);
-            resultBD.Insert(i + 1, astr);
+            resultBD.Insert(i + 1, valueText);
             // Moves past the inserted number and its closing ')' so the scan resumes after this
             // reference.
-            i += astr.Length + 2;
+            i += valueText.Length + 2;
         }
         return resultBD.ToString();
     }
@@ -168,8 +168,8 @@ internal static class ExpressionEvaluator
 
     private static PrimitiveElement _GetFunction(Type type)
     {
-        IMathFunction q = (IMathFunction)Activator.CreateInstance(type)!;
-        return new Function(q.Name, q);
+        IMathFunction function = (IMathFunction)Activator.CreateInstance(type)!;
+        return new Function(function.Name, function);
     }
 
     /// <summary>
