@@ -22,9 +22,9 @@ internal sealed class BoolType : BasicType
             ctx.AddError(node, "Unable to deserialize a Bool from Non-FieldNode '" + node.GetType().Name + "'.");
             return false;
         }
-        if (bool.TryParse(fn.Value, out var type))
+        if (bool.TryParse(fn.Value, out var parsed))
         {
-            param = type;
+            param = parsed;
             return true;
         }
         // If evaluation already added an error to ctx, param is still set to default and true is

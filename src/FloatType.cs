@@ -23,9 +23,9 @@ internal sealed class FloatType : BasicType
             return false;
         }
         // Literal parsing uses the current culture and the default number styles.
-        if (float.TryParse(fn.Value, out var type))
+        if (float.TryParse(fn.Value, out var parsed))
         {
-            param = type;
+            param = parsed;
             return true;
         }
         try

@@ -24,9 +24,9 @@ internal sealed class IntType : BasicType
         }
         // Literals that don't fit in an int fall through to expression evaluation, which reports a
         // conversion error.
-        if (int.TryParse(fn.Value, out var type))
+        if (int.TryParse(fn.Value, out var parsed))
         {
-            param = type;
+            param = parsed;
             return true;
         }
         try

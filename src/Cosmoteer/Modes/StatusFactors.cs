@@ -28,21 +28,21 @@ internal sealed class StatusFactors : Validatable {
 
 			case ListNode listNode: {
 				// Listed children are rewrapped as INode so the float validator can take them.
-				var fourthEntities = listNode.GetChildrenWithContext(ref ctx, childInfo.Context)
+				var items = listNode.GetChildrenWithContext(ref ctx, childInfo.Context)
 					.Select((ParentNode.ChildWithContext<IListedNode> c) => new ParentNode.ChildWithContext<INode>(c.Child, c.Context))
 					.ToList();
 
 				// For example, [0.5] and [0.5, 2] pass. An empty list or one with three items is
 				// an error on the list itself.
-				if (fourthEntities.Count == 1) {
-					BasicType.Float.ValidateNode(fourthEntities[0], ref ctx);
+				if (items.Count == 1) {
+					BasicType.Float.ValidateNode(items[0], ref ctx);
 				}
-				else if (fourthEntities.Count == 2) {
-					BasicType.Float.ValidateNode(fourthEntities[0], ref ctx);
-					BasicType.Float.ValidateNode(fourthEntities[1], ref ctx);
+				else if (items.Count == 2) {
+					BasicType.Float.ValidateNode(items[0], ref ctx);
+					BasicType.Float.ValidateNode(items[1], ref ctx);
 				}
 				else {
-					ctx.AddError(childInfo.Child, $"Unable to deserialize a {Name} from {fourthEntities.Count} itmes, expected 1 or 2 items.");
+					ctx.AddError(childInfo.Child, $"Unable to deserialize a {Name} from {items.Count} itmes, expected 1 or 2 items.");
 				}
 
 				break;

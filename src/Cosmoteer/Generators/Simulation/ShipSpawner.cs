@@ -84,13 +84,13 @@ internal sealed class ShipSpawner : SimObjectSpawner
             // AIParameters has already validated the AI node. This group check only guards the
             // Type and PatrolOriginTag lookups below, and returning here skips nothing else,
             // because AI is the last node checked.
-            if (aiNode.Child is not GroupNode aiNode2)
+            if (aiNode.Child is not GroupNode aiGroup)
             {
                 ctx.AddError(aiNode.Child, $"Unable to deserialize an AI from Non-GroupNode '{aiNode.Child.GetType().Name}'.");
                 return;
             }
             
-            if (aiNode2.TryGetNode(ref ctx, "Type", childInfo.Context, out var typeNode))
+            if (aiGroup.TryGetNode(ref ctx, "Type", childInfo.Context, out var typeNode))
             {
                 ID<ShipAIRules>.Instance.ValidateNode(typeNode, ref ctx);
             }
@@ -101,7 +101,7 @@ internal sealed class ShipSpawner : SimObjectSpawner
                 ctx.AddError(aiNode.Child, "AI is missing required node 'Type'.");
             }
 
-            if (aiNode2.TryGetNode(ref ctx, "PatrolOriginTag", childInfo.Context, out var patrolNode))
+            if (aiGroup.TryGetNode(ref ctx, "PatrolOriginTag", childInfo.Context, out var patrolNode))
             {
                 SpawnedObjectSearch.Instance.ValidateNode(patrolNode, ref ctx);
             }

@@ -48,14 +48,14 @@ internal sealed class PartToggledComponentsRules : PartComponentRules.Leaf
 		// node therefore still leaves the other key errors reported.
 		ValidateAllNodes(new ParentNode.ChildWithContext<ParentNode>(singleNode, childInfo.Context), ref ctx);
 
-		if (!TryGetComponents(ref ctx, singleNode, childInfo, out var componentsNode, out var component))
+		if (!TryGetComponents(ref ctx, singleNode, childInfo, out var componentsNode, out var components))
 		{
 			return;
 		}
 
 		// The children are copied into a list before the loop. Nested validation then runs over a
 		// fixed snapshot, not a lazy query that reads ctx while it changes.
-		foreach (var c in component.GetChildrenWithContext(ref ctx, componentsNode.Context)
+		foreach (var c in components.GetChildrenWithContext(ref ctx, componentsNode.Context)
 			         .Select(c => new ParentNode.ChildWithContext<INode>(c.Child, c.Context)).ToList())
 		{
 			// Void entries are skipped so that an empty placeholder does not count as an invalid
