@@ -107,13 +107,12 @@ namespace ObjectText.Analyzer.Halfling
                     yisint = 2;
                 else if (hy >= 0x3F800000) /* |y| >= 1 */
                 {
-                    int hightword = hy;
-                    int exponent7 = (hightword >> 23) - 127;
+                    int yExponent = (hy >> 23) - 127;
                     // Shifting out the fraction bits and back leaves hy unchanged only when y has
                     // no fractional part. The low bit then gives parity: for y = 3.0, intpart =
                     // 0x101, which is odd, so yisint = 1.
-                    int intpart = (hightword >> (23 - exponent7));
-                    if ((intpart << (23 - exponent7)) == hightword)
+                    int intpart = (hy >> (23 - yExponent));
+                    if ((intpart << (23 - yExponent)) == hy)
                         yisint = 2 - (intpart & 1);
                 }
             }
