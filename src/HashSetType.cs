@@ -4,7 +4,7 @@ using ObjectText.Nodes;
 namespace ObjectText.Analyzer;
 
 /// <summary>
-/// Like the array type, but list entries are also checked for duplicate names.
+/// Like the array type, but list entries are also checked for duplicate values.
 /// </summary>
 [NoInstance]
 sealed class HashSetType(Validatable type) : BasicType()
@@ -25,8 +25,8 @@ sealed class HashSetType(Validatable type) : BasicType()
 				foreach (var childItem in listedNodes)
 				{
 					type.ValidateNode(childItem, ref ctx);
-					var name = childItem.Child.TryGetName(ref ctx);
-					// Entries without a name are never counted as duplicates.
+					var name = (childItem.Child as FieldNode)?.Value;
+					// Entries without a value (groups, lists) are never counted as duplicates.
 					if (name != null && !seen.Add(name))
 						ctx.AddWarning(childItem.Child, $"Duplicate entry '{name}' in list.");
 				}

@@ -52,6 +52,7 @@ public class ModTests
     [InlineData("Resources []", $"Action = Add; AddTo = \"{Rules}\"; Name = DecalLayers; ToAdd = 4", "cosmoteer.rules", "missing required node 'DecalLayers'", false)]
     [InlineData("DecalLayers = x", $"Action = Overrides; OverrideIn = \"{Rules}\"; Overrides {{ DecalLayers = 4 }}", "cosmoteer.rules", "Unknown constant 'x'", false)]
     [InlineData("DecalLayers = 4", $"Action = Replace; Replace = \"{Rules}/DecalLayers\"; With = x", "mod.rules", $"as 'Int' in {Rules}/DecalLayers", true)]
+    [InlineData("Resources []", $"Action = AddBase; AddBaseTo = \"{Rules}/Resources\"; BaseToAdd [ 5 ]", "mod.rules", "Unable to deserialize a Resource", true)]
     [InlineData("Resources [ 5 ]", $"Action = Remove; Remove = \"{Rules}/Resources/0\"", "cosmoteer.rules", "Unable to deserialize a Resource", false)]
     [InlineData("Resources [ 5, 6 ]", $"Action = RemoveMany; RemoveMany [ \"{Rules}/Resources/1\", \"{Rules}/Resources/0\" ]", "cosmoteer.rules", "Unable to deserialize a Resource", false)]
     public async Task Action_ChangesTheRulesThatAreValidated(string rules, string action, string file, string message, bool appears)

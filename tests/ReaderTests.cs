@@ -71,6 +71,15 @@ public class ReaderTests
     }
 
     [Fact]
+    public void EndOfFile_IsReportedOnEachFileReadWithOneContext()
+    {
+        OTFile a = Read("A\n{\n", out Context ctx);
+        new OTFile(ref ctx, new AbsolutePath(Path.GetDirectoryName(a.FilePath)!, "b.rules"), "B\n{\n", null);
+
+        Assert.Equal(2, ctx.Diagnostics.Values.Count(d => d.Single().Message == "Unexpected end of file, expected '}'."));
+    }
+
+    [Fact]
     public async Task Server_PublishesTheSyntaxError_AndClearsItWhenFixed()
     {
         string folder = Directory.CreateTempSubdirectory().FullName;

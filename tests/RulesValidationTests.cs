@@ -4,6 +4,8 @@ using ObjectText.Analyzer;
 using ObjectText.Analyzer.Cosmoteer.Data;
 using ObjectText.Analyzer.Cosmoteer.Game.Gui.Build.Stats;
 using ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using ObjectText.Analyzer.Cosmoteer.Generators.Textures;
+using ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives;
 using ObjectText.Analyzer.Cosmoteer.Resources;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
@@ -56,6 +58,9 @@ public class RulesValidationTests
     [InlineData("Widget", "V { Type = InlineContainer; StatWidgets [ { Type = Nope } ] }", "0:42 Unknown IShipStatWidget type 'Nope'.")]
     [InlineData("Modifiable", "V { BaseValue = 1; BuffType = b; BuffMode = Wrong }", "0:33 'Wrong' is not a known value for BuffMode. Expected one of: Replace, Add, Subtract, Multiply, Divide, Lerp, ReverseLerp.")]
     [InlineData("Modifier", "V { Type = NamedValueRemap; ModificationMode = Add; RemapFrom = [0, 1]; RemapTo = [0, 1] }", "0:0 'V' is missing required node 'ValueID'")]
+    [InlineData("Objective", "V { Type = AnyOrder; SubObjectives [ { Type = Sequential; SubObjectives [ { Type = Nope } ] } ] }", "0:74 Unknown ObjectiveSpawner type 'Nope'.")]
+    [InlineData("Texture", "V { Type = LayerGroup; SubLayers [ { Type = Swirlz } ] }", "0:35 Unknown TextureLayer type 'Swirlz'.")]
+    [InlineData("HashSet", "V = [Foo, foo]", "0:10 Duplicate entry 'foo' in list.")]
     public void Validator_ReportsTheBadNode(string kind, string text, string? expected)
     {
         Validatable validatable = kind switch
@@ -68,6 +73,9 @@ public class RulesValidationTests
             "Widget" => IShipStatWidgetRules.Instance,
             "Modifiable" => ModifiableFloat.Instance,
             "Modifier" => ValueModifier.Instance,
+            "Objective" => ObjectiveSpawner.Instance,
+            "Texture" => TextureLayer.Instance,
+            "HashSet" => BasicType.HashSet(BasicType.String),
             _ => BasicType.Dictionary(BasicType.String, BasicType.Int),
         };
         string folder = Directory.CreateTempSubdirectory().FullName;

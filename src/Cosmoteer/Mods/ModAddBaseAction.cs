@@ -77,12 +77,12 @@ internal sealed class ModAddBaseAction : ModAction
 		}
 
 		ctx.ErrorReportingRedirect = null;
-		// Only GroupNodeEx and ListedListNode have an inheritance list. Any other target is
+		// Only GroupNodeEx and ListNodeEx have an inheritance list. Any other target is
 		// rejected.
 		InheritanceListNode? list = target switch
 		{
 			GroupNodeEx groupNodeEx => groupNodeEx.InheritanceList,
-			ListedListNode listedListNode => listedListNode.InheritanceList,
+			ListNodeEx listNodeEx => listNodeEx.InheritanceList,
 			_ => null,
 		};
 

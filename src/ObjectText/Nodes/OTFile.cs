@@ -39,6 +39,7 @@ public class OTFile : GroupNode
                 _lineMap.Add(i + 1);
         TotalToken = new Token(TokenType.Empty, 0, text.Length);
         var tok = new Tokenizer(text);
+        ctx.EOFDiagnosticReported = false;
         Parse(ref ctx, tok, tok.Read(), static t => t == TokenType.EOF, out _);
         (t_reading ??= [])[path] = this;
         try

@@ -7,14 +7,15 @@ sealed class TextureLayerGroup : Leaf
 	public sealed override string Name => "LayerGroup";
 
 	/// <summary>
-	/// SubLayers is checked with TextureLayer itself, so groups can nest to any depth.
+	/// SubLayers is checked with TextureLayer itself, so groups can nest to any depth. It is built
+	/// when first used, after TextureLayer.Instance is set.
 	/// </summary>
-	private static readonly ReadOnlyDictionary<string, Validatable> _required = new
+	private static readonly Lazy<ReadOnlyDictionary<string, Validatable>> _required = new
 	(
-		new Dictionary<string, Validatable>()
+		() => new(new Dictionary<string, Validatable>()
 		{
 			{ "SubLayers", BasicType.Array(TextureLayer.Instance) }
-		}
+		})
 	);
 
 	/// <summary>
@@ -29,7 +30,7 @@ sealed class TextureLayerGroup : Leaf
 		}
 	);
 
-	protected sealed override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
+	protected sealed override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required.Value;
 	protected sealed override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
 
 	public TextureLayerGroup() : base() { }

@@ -11,20 +11,20 @@ namespace ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives
 			public static readonly Spawner Instance = new();
 
 			public override string Name => "AnyOrder";
-			protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => BaseRequired;
+			protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => BaseRequired.Value;
 			protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => BaseOptional;
 			protected override ReadOnlyDictionary<string, Validatable> OptionalNullableNodes => BaseOptionalNullable;
 
 
 			/// <summary>
 			/// SubObjectives is required and holds objective spawners, so the rule recurses into
-			/// nested objectives.
+			/// nested objectives. It is built when first used, after ObjectiveSpawner.Instance is set.
 			/// </summary>
-			protected static readonly ReadOnlyDictionary<string, Validatable> BaseRequired =
-				new(new Dictionary<string, Validatable>
+			protected static readonly Lazy<ReadOnlyDictionary<string, Validatable>> BaseRequired =
+				new(() => new(new Dictionary<string, Validatable>
 				{
 					{ "SubObjectives", BasicType.Array(ObjectiveSpawner.Instance) },
-				});
+				}));
 
 			protected static readonly ReadOnlyDictionary<string, Validatable> BaseOptional =
 				new(new Dictionary<string, Validatable>

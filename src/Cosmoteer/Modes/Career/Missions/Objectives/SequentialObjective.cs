@@ -13,11 +13,11 @@ internal sealed class SequentialObjective
     {
         public override string Name => "Sequential";
 
-        protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
-        private static readonly ReadOnlyDictionary<string, Validatable> _required = new(new Dictionary<string, Validatable>()
+        protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required.Value;
+        private static readonly Lazy<ReadOnlyDictionary<string, Validatable>> _required = new(() => new(new Dictionary<string, Validatable>()
         {
             { "SubObjectives", BasicType.Array(ObjectiveSpawner.Instance) }
-        });
+        }));
 
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
         private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>()

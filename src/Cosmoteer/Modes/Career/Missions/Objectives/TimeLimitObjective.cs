@@ -13,15 +13,15 @@ internal sealed class TimeLimitObjective
     {
         public override string Name => "TimeLimit";
 
-        protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
+        protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required.Value;
         /// <summary>
         /// Builds on BaseRequired. TimeLimit must not already be a key there, or initialization
         /// throws.
         /// </summary>
-        private static readonly ReadOnlyDictionary<string, Validatable> _required = new(new Dictionary<string, Validatable>(BaseRequired)
+        private static readonly Lazy<ReadOnlyDictionary<string, Validatable>> _required = new(() => new(new Dictionary<string, Validatable>(BaseRequired.Value)
         {
             { "TimeLimit", Time.Instance }
-        });
+        }));
 
         protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
         /// <summary>
