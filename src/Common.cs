@@ -15,7 +15,7 @@ internal sealed class Arc : Validatable
 {
 	public static readonly Arc Instance = new();
 
-	public override string Name { get; } = "Angle";
+	public override string Name { get; } = "Arc";
 
 	protected override void Validate(ParentNode.ChildWithContext<INode> childInfo, ref Context ctx)
 	{

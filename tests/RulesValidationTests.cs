@@ -1,12 +1,16 @@
 using System.Text.Json.Nodes;
 using ObjectText;
 using ObjectText.Analyzer;
+using ObjectText.Analyzer.Cosmoteer.Bullets;
 using ObjectText.Analyzer.Cosmoteer.Data;
+using ObjectText.Analyzer.Cosmoteer.Game.Gui.Brushes;
 using ObjectText.Analyzer.Cosmoteer.Game.Gui.Build.Stats;
 using ObjectText.Analyzer.Cosmoteer.Generators.Names;
+using ObjectText.Analyzer.Cosmoteer.Generators.Simulation;
 using ObjectText.Analyzer.Cosmoteer.Generators.Textures;
 using ObjectText.Analyzer.Cosmoteer.Modes.Career.Missions.Objectives;
 using ObjectText.Analyzer.Cosmoteer.Resources;
+using ObjectText.Analyzer.Cosmoteer.Ships.Parts;
 using ObjectText.Analyzer.Cosmoteer.Ships.ModifiableValues;
 using ObjectText.Analyzer.Cosmoteer.Simulation.MediaEffects;
 using ObjectText.Misc;
@@ -61,6 +65,13 @@ public class RulesValidationTests
     [InlineData("Objective", "V { Type = AnyOrder; SubObjectives [ { Type = Sequential; SubObjectives [ { Type = Nope } ] } ] }", "0:74 Unknown ObjectiveSpawner type 'Nope'.")]
     [InlineData("Texture", "V { Type = LayerGroup; SubLayers [ { Type = Swirlz } ] }", "0:35 Unknown TextureLayer type 'Swirlz'.")]
     [InlineData("HashSet", "V = [Foo, foo]", "0:10 Duplicate entry 'foo' in list.")]
+    [InlineData("RandomEffect", "V { Type = Random; RandomOptions [ { MediaEffects [ { Type = ScreenShake } ] } ] }", null)]
+    [InlineData("Modifiable", "V { BaseValue = 1; Modifiers [ { Type = ScaledEffectScale; ModificationMode = Add; Scale = 1; Exponent = x } ] }", "0:94 Syntax error evaluating expression: Unknown constant 'x'.")]
+    [InlineData("Bullet", "Base { ID = a.b; Range = 1; Speed = [1, 2]; Components { Death { Type = DeathByTargetProximity; Proximity = &../../P } }; P = x }\nV : &Base { P = 5 }", null)]
+    [InlineData("ShipSpawner", "Base { Search [ 1, 2 ]; AI { Type = foo; PatrolOriginTag = &../Search } }\nV : &Base { Type = Ships; Ship = x; Search = some_tag }", null)]
+    [InlineData("Part", "BaseTC { Type = ToggledComponents; Toggle = x; C { A { Type = Nope } }; Components = &C }\nV : &BaseTC { C { A { Type = StaticToggle; ToggleOn = true } } }", null)]
+    [InlineData("Part", "V { Type = ArcShield; Radius = 1; Arc = 1; DrainResourcesFrom; }", null)]
+    [InlineData("TileBrush", "V { Type = Nope }", "0:0 Unknown TileBrush type 'Nope'.")]
     public void Validator_ReportsTheBadNode(string kind, string text, string? expected)
     {
         Validatable validatable = kind switch
@@ -76,6 +87,11 @@ public class RulesValidationTests
             "Objective" => ObjectiveSpawner.Instance,
             "Texture" => TextureLayer.Instance,
             "HashSet" => BasicType.HashSet(BasicType.String),
+            "RandomEffect" => MediaEffectRules.Instance,
+            "Bullet" => BulletRules.Instance,
+            "ShipSpawner" => ShipSpawner.Instance,
+            "Part" => PartComponentRules.Instance,
+            "TileBrush" => TileBrush.Instance,
             _ => BasicType.Dictionary(BasicType.String, BasicType.Int),
         };
         string folder = Directory.CreateTempSubdirectory().FullName;

@@ -81,13 +81,13 @@ internal sealed class BulletRules : NullableValidatable
 		if (parent.TryGetNode(ref ctx, "Components", childInfo.Context, out var components) &&
 			components.Child is GroupNode componentsGroup)
 		{
-			foreach (var componentNode in componentsGroup.GetChildren(ref ctx))
+			foreach (var componentNode in componentsGroup.GetChildrenWithContext(ref ctx, components.Context))
 			{
 				// Void entries inside Components are skipped, not validated as components.
-				if (componentNode is VoidNode)
+				if (componentNode.Child is VoidNode)
 					continue;
 
-				BulletComponentRules.Instance.ValidateNode((componentNode, childInfo.Context), ref ctx);
+				BulletComponentRules.Instance.ValidateNode(componentNode, ref ctx);
 			}
 		}
 		else

@@ -13,9 +13,6 @@ internal sealed class GalaxyGenerator : GroupValidatable
 	{
 		{ "Spawners", Array(GalaxySpawner.Instance) },
 	});
-	/// <summary>
-	/// Reports the name "None", the same as NoneNameGenerator's.
-	/// </summary>
-	public override string Name => "None";
+	public override string Name => "GalaxyGenerator";
 	protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
 }

@@ -90,7 +90,7 @@ internal sealed class ShipSpawner : SimObjectSpawner
                 return;
             }
             
-            if (aiGroup.TryGetNode(ref ctx, "Type", childInfo.Context, out var typeNode))
+            if (aiGroup.TryGetNode(ref ctx, "Type", aiNode.Context, out var typeNode))
             {
                 ID<ShipAIRules>.Instance.ValidateNode(typeNode, ref ctx);
             }
@@ -101,7 +101,7 @@ internal sealed class ShipSpawner : SimObjectSpawner
                 ctx.AddError(aiNode.Child, "AI is missing required node 'Type'.");
             }
 
-            if (aiGroup.TryGetNode(ref ctx, "PatrolOriginTag", childInfo.Context, out var patrolNode))
+            if (aiGroup.TryGetNode(ref ctx, "PatrolOriginTag", aiNode.Context, out var patrolNode))
             {
                 SpawnedObjectSearch.Instance.ValidateNode(patrolNode, ref ctx);
             }

@@ -8,10 +8,10 @@ internal class EffectScaleModifier : ValueModifier.Leaf
 {
 	public static readonly EffectScaleModifier Instance = new();
 	/// <summary>
-	/// This field hides Leaf.BaseOptional, so subclasses in this class that write BaseOptional get
+	/// This field hides Leaf.BaseOptional, so this class and its subclasses, writing BaseOptional, get
 	/// the table that includes Exponent.
 	/// </summary>
-	private static readonly ReadOnlyDictionary<string, Validatable?> BaseOptional = new(
+	protected static readonly new ReadOnlyDictionary<string, Validatable?> BaseOptional = new(
 		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseOptional)
 		{
 			{ "Exponent", Float }

@@ -14,11 +14,10 @@ internal sealed class ScaledEffectScaleModifier : EffectScaleModifier
 			{ "Scale", Float }
 		});
 	/// <summary>
-	/// Because this starts from Leaf.BaseOptional, Exponent from EffectScaleModifier is not
-	/// accepted here.
+	/// This starts from EffectScaleModifier's BaseOptional, so Exponent is accepted here too.
 	/// </summary>
 	private static readonly ReadOnlyDictionary<string, Validatable?> _optional = new(
-		new Dictionary<string, Validatable?>(ValueModifier.Leaf.BaseOptional)
+		new Dictionary<string, Validatable?>(BaseOptional)
 		{
 			{ "Basis", Float }
 		});

@@ -41,11 +41,11 @@ internal sealed class RandomMediaEffectRules : MediaEffectRules.Leaf {
         public EffectSet() {}
 
         /// <summary>
-        /// MediaEffects is checked by the media effect rules, so it must carry a "Type" node.
+        /// MediaEffects is a list of effects, each checked by the media effect rules.
         /// </summary>
         private static readonly ReadOnlyDictionary<string, Validatable> _required = new(
             new Dictionary<string, Validatable> {
-                { "MediaEffects", MediaEffectRules.Instance },
+                { "MediaEffects", MultiMediaEffectRules.Instance },
             }
         );
         protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;

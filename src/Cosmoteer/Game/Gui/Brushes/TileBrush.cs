@@ -33,7 +33,7 @@ namespace ObjectText.Analyzer.Cosmoteer.Game.Gui.Brushes
 		{
 		}
 		
-		public override String Name => "Block";
+		public override String Name => "TileBrush";
 		protected override ReadOnlyDictionary<String,Validatable> Types => _types;
 		
 		/// <summary>

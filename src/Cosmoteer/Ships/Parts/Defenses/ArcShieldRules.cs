@@ -38,15 +38,13 @@ internal sealed class ArcShieldRules : OperationalChainablePartComponentRules
 	protected override ReadOnlyDictionary<string, Validatable> OptionalNodes => _optional;
 	/// <summary>
 	/// The three Range entries accept a range built from modifiable floats. DamageResistances maps
-	/// damage-type IDs to such ranges. DrainResourcesFrom appears in this set and also in the
-	/// nullable set below.
+	/// damage-type IDs to such ranges.
 	/// </summary>
 	private static readonly ReadOnlyDictionary<string, Validatable> _optional = new(new Dictionary<string, Validatable>(BaseOptional)
 	{
 		{ "BlockedByOperationalParts", BasicType.Bool },
 		{ "BlockedByStructuralParts" , BasicType.Bool },
 		{ "PenetrationResistance", Range.Instance(ModifiableFloat.Instance) },
-		{ "DrainResourcesFrom", ID<PartComponentRules>.Instance },
 		{ "ResourceDrainPerDamage", ModifiableFloat.Instance },
 		{ "ExplosiveDamageAbsorption", Range.Instance(ModifiableFloat.Instance) },
 		{ "DamageResistances", BasicType.Dictionary(ID<DamageType>.Instance, Range.Instance(ModifiableFloat.Instance)) },

@@ -105,7 +105,7 @@ internal sealed class PartToggledComponentsRules : PartComponentRules.Leaf
 
 		// The reference chain is followed to its last target. The error for an unresolved
 		// reference is left to that lookup, so none is added here.
-		var node = reference.FindFinalTarget(ref ctx, childInfo.Context, out _);
+		var node = reference.FindFinalTarget(ref ctx, componentsNode.Context, out InheritanceContext? targetContext);
 
 		if (node is null)
 		{
@@ -122,6 +122,7 @@ internal sealed class PartToggledComponentsRules : PartComponentRules.Leaf
 		}
 
 		components = resolvedComponents;
+		componentsNode = new(resolvedComponents, targetContext);
 
 		return true;
 	}

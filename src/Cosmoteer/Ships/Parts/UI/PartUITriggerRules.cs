@@ -42,5 +42,5 @@ internal sealed class UIToggleModePair : GroupValidatable
         });
     protected override ReadOnlyDictionary<string, Validatable> RequiredNodes => _required;
 
-    public override string Name => "UITrigger";
+    public override string Name => "UIToggleModePair";
 }
