@@ -25,10 +25,10 @@ sealed class HashSetType(Validatable type) : BasicType()
 				foreach (var childItem in listedNodes)
 				{
 					type.ValidateNode(childItem, ref ctx);
-					var name = (childItem.Child as FieldNode)?.Value;
+					var value = (childItem.Child as FieldNode)?.Value;
 					// Entries without a value (groups, lists) are never counted as duplicates.
-					if (name != null && !seen.Add(name))
-						ctx.AddWarning(childItem.Child, $"Duplicate entry '{name}' in list.");
+					if (value != null && !seen.Add(value))
+						ctx.AddWarning(childItem.Child, $"Duplicate entry '{value}' in list.");
 				}
 				break;
 			default:
