@@ -28,6 +28,7 @@ public class MathTests
     [Theory]
     [InlineData("b = 1 + * 2", "Syntax error evaluating expression: Unexpected '*' at position 4.")]
     [InlineData("g { }\nb = (&g) * 2", "Reference '(&g)' does not refer to a field node.")]
+    [InlineData("b = (&b) * 2", "Reference '(&b)' refers back to the expression being evaluated.")]
     [InlineData("b = 2.5", "Math expression evaluated to 2.5 which cannot be safely converted to Int32.")]
     public void BadExpression_GivesAnError(string text, string message)
     {

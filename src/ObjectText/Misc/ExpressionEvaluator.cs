@@ -29,6 +29,11 @@ internal static class ExpressionEvaluator
     /// </summary>
     private static readonly ThreadLocal<Expression> s_exp = new(() => new(s_customFunctions));
     /// <summary>
+    /// The fields whose references are being followed on this thread, so a reference back to one
+    /// of them is reported instead of followed without end.
+    /// </summary>
+    private static readonly ThreadLocal<HashSet<FieldNode>> s_following = new(() => []);
+    /// <summary>
     /// Suffix patterns take an unsigned decimal literal such as 50, 0.5 or .5 directly followed by
     /// the suffix letter.
     /// </summary>
@@ -137,9 +142,23 @@ internal static class ExpressionEvaluator
                 ctx.AddError(node, "Reference '(&" + path + ")' does not refer to a field node.");
                 return null;
             }
+            if (!s_following.Value!.Add(fieldNode))
+            {
+                ctx.AddError(node, "Reference '(&" + path + ")' refers back to the expression being evaluated.");
+                return null;
+            }
             // Referenced fields are evaluated recursively as doubles, so a reference can point to
             // another expression.
-            if (Evaluate<double>(ref ctx, fieldNode) is var value && (double.IsNaN(value) || double.IsInfinity(value)))
+            double value;
+            try
+            {
+                value = Evaluate<double>(ref ctx, fieldNode);
+            }
+            finally
+            {
+                s_following.Value.Remove(fieldNode);
+            }
+            if (double.IsNaN(value) || double.IsInfinity(value))
             {
                 ctx.AddError(node, "Reference '(&" + path + ")' resolved to an invalid numeric value.");
                 return null;
